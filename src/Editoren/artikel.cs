@@ -1,4 +1,3 @@
-using ObroRia.Editor;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -108,8 +107,8 @@ namespace Pruefsystem.Editoren
 
         /// <summary>
         /// Each default builder sets every field except kennung, modul_HardwareRevision and
-        /// modul_SpecificTag. kennung comes from add_artikel. The other two stay null, which
-        /// save_artikel writes as empty fields. modul_ProduktID copies the article number unless a
+        /// modul_SpecificTag. kennung comes from add_artikel, which also makes the other two empty
+        /// strings where they are null. modul_ProduktID copies the article number unless a
         /// separate ID is given.
         /// </summary>
         private void gen_default_artikel_hft_ain_multi()
@@ -700,6 +699,7 @@ namespace Pruefsystem.Editoren
         public void add_artikel(str_artikel artikel)
         {
             artikel.kennung = RandomString(20);
+            artikel.modul_HardwareRevision = artikel.modul_HardwareRevision ?? ""; artikel.modul_SpecificTag = artikel.modul_SpecificTag ?? "";
 
             if (artikel.modul_typ_beschreibung == "" || artikel.modul_typ_beschreibung == null) artikel.modul_type = (int)gl.enum_dev_type.no_module;
             lst_Artikel.Add(artikel);
