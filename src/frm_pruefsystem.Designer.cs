@@ -17,6 +17,9 @@ namespace Pruefsystem
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.TSM_einstellungen = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSM_allg_config = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSM_pruefkonstanten = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSM_toleranzen = new System.Windows.Forms.ToolStripMenuItem();
             this.TSM_modus = new System.Windows.Forms.ToolStripMenuItem();
             this.TSM_IgnorLED = new System.Windows.Forms.ToolStripMenuItem();
             this.TSM_manuelLED = new System.Windows.Forms.ToolStripMenuItem();
@@ -55,8 +58,27 @@ namespace Pruefsystem
             //
             // TSM_einstellungen
             //
+            this.TSM_einstellungen.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.TSM_allg_config,
+            this.TSM_pruefkonstanten,
+            this.TSM_toleranzen});
             this.TSM_einstellungen.Name = "TSM_einstellungen";
             this.TSM_einstellungen.Text = "Einstellungen";
+            //
+            // TSM_allg_config
+            //
+            this.TSM_allg_config.Name = "TSM_allg_config";
+            this.TSM_allg_config.Text = "Allgemeine Konfiguration...";
+            //
+            // TSM_pruefkonstanten
+            //
+            this.TSM_pruefkonstanten.Name = "TSM_pruefkonstanten";
+            this.TSM_pruefkonstanten.Text = "Prüfparameter...";
+            //
+            // TSM_toleranzen
+            //
+            this.TSM_toleranzen.Name = "TSM_toleranzen";
+            this.TSM_toleranzen.Text = "Toleranzen...";
             //
             // TSM_modus
             //
@@ -240,6 +262,9 @@ namespace Pruefsystem
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem TSM_einstellungen;
+        public System.Windows.Forms.ToolStripMenuItem TSM_allg_config;
+        public System.Windows.Forms.ToolStripMenuItem TSM_pruefkonstanten;
+        public System.Windows.Forms.ToolStripMenuItem TSM_toleranzen;
         private System.Windows.Forms.ToolStripMenuItem TSM_modus;
         public System.Windows.Forms.ToolStripMenuItem TSM_IgnorLED;
         public System.Windows.Forms.ToolStripMenuItem TSM_manuelLED;
