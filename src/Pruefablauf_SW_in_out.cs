@@ -1128,7 +1128,7 @@ namespace Pruefsystem
                 Hauptfenster.add_debug_log("Speichern");
                 // The wait before the save command is the upper tolerance of the test step passed
                 // in as pruefindex, so the limits table also controls timing.
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
                 Byte[] speichern_cmd = new Byte[1] { 0xA5 };
                 gerate.dev_IOlink.WriteDeviceData(0x61, 0, speichern_cmd);
                 Hauptfenster.add_debug_log("Neustarten.....");
@@ -1307,7 +1307,7 @@ namespace Pruefsystem
 
             // The settling time is the upper tolerance of test step 1, followed by a fixed 1 s
             // before sampling.
-            System.Threading.Thread.Sleep(prf_allg.get_toleranz(1).einzelpruefung_toleranzoben_10);
+            System.Threading.Thread.Sleep(prf_allg.get_toleranz(1).Item4);
             try
             {
                 System.Threading.Thread.Sleep(1000);
@@ -1353,7 +1353,7 @@ namespace Pruefsystem
 
             gerate.dev_netzteil.PowerOn(1);
             Hauptfenster.add_debug_log("Schalte Netzteil Kanal 0 ein");
-            System.Threading.Thread.Sleep(prf_allg.get_toleranz(2).einzelpruefung_toleranzoben_10);
+            System.Threading.Thread.Sleep(prf_allg.get_toleranz(2).Item4);
             try
             {
                 double mittelstrom = 0;
@@ -1411,7 +1411,7 @@ namespace Pruefsystem
 
             gerate.dev_netzteil.PowerOn(1);
             Hauptfenster.add_debug_log("Schalte Netzteil Kanal 0 ein");
-            System.Threading.Thread.Sleep(prf_allg.get_toleranz(3).einzelpruefung_toleranzoben_10);
+            System.Threading.Thread.Sleep(prf_allg.get_toleranz(3).Item4);
             try
             {
                 double mittelstrom = 0;
@@ -1467,7 +1467,7 @@ namespace Pruefsystem
             Hauptfenster.add_debug_log("Schalte Netzteil Kanal 0 ein");
             try
             {
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(4).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(4).Item4);
                 //Messaufbau Spannung DC , Messbereich min
                 gerate.dev_matrix.Set_Corsspoint(5, "DMM_U_HI", true);      //327 (2) <-> 328 (1)
                 gerate.dev_matrix.Set_Corsspoint(5, "MO_Out_P1", true);     //331 (5) 
@@ -1524,7 +1524,7 @@ namespace Pruefsystem
             System.Threading.Thread.Sleep(500);
             try
             {
-                bool factoryopen= prf_allg.factorymode_open(prf_allg.get_toleranz(6).einzelpruefung_toleranzoben_10);
+                bool factoryopen= prf_allg.factorymode_open(prf_allg.get_toleranz(6).Item4);
                 return prf_allg.add_pruefergebnis(6, factoryopen, "");
             }
             catch (System.Exception exef)
@@ -1604,7 +1604,7 @@ namespace Pruefsystem
                 byte[] cmd = new byte[] { 0x04 };
                 Hauptfenster.add_debug_log("dev_IOlink.WriteDeviceData: 0x6A, 0, 0x04");
                 prf_allg.write_io_link(0x6A, 0, cmd);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(7).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(7).Item4);
 
                     System.Threading.Thread.Sleep(100);
                     Hauptfenster.add_debug_log("LED Auswertung AUS");
@@ -1652,7 +1652,7 @@ namespace Pruefsystem
                 byte[] cmd_gruen = new byte[] { 0x01 };
                 Hauptfenster.add_debug_log("dev_IOlink.WriteDeviceData: 0x6A, 0, 0x01");
                 prf_allg.write_io_link(0x6A, 0, cmd_gruen);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(8).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(8).Item4);
 
 
 
@@ -1697,7 +1697,7 @@ namespace Pruefsystem
                 Hauptfenster.add_debug_log("dev_IOlink.WriteDeviceData: 0x6A, 0, 0x02");
                 byte[] cmd_rot = new byte[] { 0x02 };
                 prf_allg.write_io_link(0x6A, 0, cmd_rot);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(9).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(9).Item4);
 
 
 
@@ -1744,7 +1744,7 @@ namespace Pruefsystem
                 Hauptfenster.add_debug_log("dev_IOlink.WriteDeviceData: 0x6A, 0, 0x03");
                 byte[] cmd_gruen26 = new byte[] { 0x03 };
                 prf_allg.write_io_link(0x6A, 0, cmd_gruen26);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(10).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(10).Item4);
 
                     System.Threading.Thread.Sleep(100);
                     Hauptfenster.add_debug_log("LED Auswertung V26 Gruen");
@@ -1785,7 +1785,7 @@ namespace Pruefsystem
                 Hauptfenster.add_debug_log("dev_IOlink.WriteDeviceData: 0x6A, 0, 0x00");
                 byte[] cmd_aus = new byte[] { 0x00 };
                 prf_allg.write_io_link(0x6A, 0, cmd_aus);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(11).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(11).Item4);
                 
                 prf_allg.add_pruefergebnis(11, 1, "");
                 Hauptfenster.add_debug_log("LED Auswertung Fertig");
@@ -1946,7 +1946,7 @@ namespace Pruefsystem
             
             try
             {
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(6).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(6).Item4);
                 prf_allg.factorymode_close();
                 Boolean tresa =  prf_allg.istEntriegelt();
 
@@ -2022,7 +2022,7 @@ namespace Pruefsystem
                 if (modus == 1)
                 {
 
-                    bool factory = prf_allg.factorymode_open(prf_allg.get_toleranz(14).einzelpruefung_toleranzoben_10);
+                    bool factory = prf_allg.factorymode_open(prf_allg.get_toleranz(14).Item4);
                     erg.Add(prf_allg.add_pruefergebnis(14, prf_allg.istEntriegelt(), ""));
 
                     if (Hauptfenster.reset_modul_abgleich)
@@ -2039,7 +2039,7 @@ namespace Pruefsystem
                     //-10...10
                     Hauptfenster.add_debug_log("WriteDeviceData -10..10V");
                     byte[] cmd_modus_norm = new byte[] { 0x07 };
-                    Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(15).einzelpruefung_toleranzoben_10, 3);
+                    Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(15).Item4, 3);
                     erg.Add(prf_allg.add_pruefergebnis(15, modus_spannung_ioort, ""));
                    
 
@@ -2057,7 +2057,7 @@ namespace Pruefsystem
 
                     Hauptfenster.add_debug_log("IO_link Gebe -10V aus");
                     gerate.dev_IOlink.ProcessData(data_norm, out write_data2);
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(16).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(16).Item4);
 
                
                     erg.Add(prf_allg.add_pruefergebnis(16, 1, ""));
@@ -2069,7 +2069,7 @@ namespace Pruefsystem
 
                     Hauptfenster.add_debug_log("IO_link Gebe -0V aus");                    
                     gerate.dev_IOlink.ProcessData(data_lo, out write_data2);
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(17).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(17).Item4);
 
                     erg.Add(prf_allg.add_pruefergebnis(17, 1, ""));
                     gemessen_lo = gerate.dev_multimerter.get_spannung_DC(0, 0);
@@ -2078,7 +2078,7 @@ namespace Pruefsystem
 
                     Hauptfenster.add_debug_log("IO_link Gebe 10V aus");
                     gerate.dev_IOlink.ProcessData(data_reset, out write_data2);
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(18).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(18).Item4);
 
                     erg.Add(prf_allg.add_pruefergebnis(18, 1, ""));
                     gemessen_hi = gerate.dev_multimerter.get_spannung_DC(0, 0);
@@ -2119,7 +2119,7 @@ namespace Pruefsystem
                         gerate.dev_IOlink.WriteDeviceData(98, 2, wert);
 
 
-                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(19).einzelpruefung_toleranzoben_10);
+                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(19).Item4);
 
                         //speichern commando
                         Byte[] speichern_cmd = new Byte[1] { 0xA5 };
@@ -2127,11 +2127,11 @@ namespace Pruefsystem
                        
                         // The store wait uses tolerance 19 twice, plus a fixed 2 s. The module
                         // must have saved before the reset.
-                        prf_allg.warten(prf_allg.get_toleranz(19).einzelpruefung_toleranzoben_10, " bis Speicherung durchgeführt ist.");
+                        prf_allg.warten(prf_allg.get_toleranz(19).Item4, " bis Speicherung durchgeführt ist.");
                         System.Threading.Thread.Sleep(2000);
                         erg.Add(prf_allg.add_pruefergebnis(19, 1, ""));
                         prf_allg.reset_device(true, false, false, 3, 4);
-                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(19).einzelpruefung_toleranzoben_10);
+                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(19).Item4);
                     }
                     catch (System.Exception exec)
                     {
@@ -2149,7 +2149,7 @@ namespace Pruefsystem
 
 
                     //abgleich auf 0...10V 
-                    bool factory_2 = prf_allg.factorymode_open(prf_allg.get_toleranz(24).einzelpruefung_toleranzoben_10);
+                    bool factory_2 = prf_allg.factorymode_open(prf_allg.get_toleranz(24).Item4);
                     erg.Add(prf_allg.add_pruefergebnis(24, prf_allg.istEntriegelt(), ""));
 
                     Double gemessen_norm = 0.0;
@@ -2157,7 +2157,7 @@ namespace Pruefsystem
 
                     Hauptfenster.add_debug_log("WriteDeviceData 0..10V");
                     byte[] cmd_modus_norm = new byte[] { 0x06 };
-                    Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(25).einzelpruefung_toleranzoben_10, 3);
+                    Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(25).Item4, 3);
                     erg.Add(prf_allg.add_pruefergebnis(25, modus_spannung_ioort, ""));
 
                     Hauptfenster.add_debug_log("RAW Modus aktivieren");
@@ -2167,7 +2167,7 @@ namespace Pruefsystem
 
                     Hauptfenster.add_debug_log("IO_link Gebe -0V aus");
                     gerate.dev_IOlink.ProcessData(data_lo, out write_data2);
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(26).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(26).Item4);
 
                     
                     erg.Add(prf_allg.add_pruefergebnis(26, 1, ""));
@@ -2176,7 +2176,7 @@ namespace Pruefsystem
 
                     Hauptfenster.add_debug_log("IO_link Gebe 10V aus");
                     gerate.dev_IOlink.ProcessData(data_reset, out write_data2);
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(27).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(27).Item4);
 
                     
                     erg.Add(prf_allg.add_pruefergebnis(27, 1, ""));
@@ -2284,7 +2284,7 @@ namespace Pruefsystem
                     
                     
                         bool factory = false;
-                        factory = prf_allg.factorymode_open(prf_allg.get_toleranz(32).einzelpruefung_toleranzoben_10);
+                        factory = prf_allg.factorymode_open(prf_allg.get_toleranz(32).Item4);
                         erg.Add(prf_allg.add_pruefergebnis(32, prf_allg.istEntriegelt(), ""));
 
                            
@@ -2293,7 +2293,7 @@ namespace Pruefsystem
 
                         Hauptfenster.add_debug_log("WriteDeviceData 0..20mA");
                         byte[] cmd_modus_norm = new byte[] { 0x08 };
-                        Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(33).einzelpruefung_toleranzoben_10, 3);
+                        Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(33).Item4, 3);
                         erg.Add(prf_allg.add_pruefergebnis(33, modus_spannung_ioort, ""));
                         Hauptfenster.add_debug_log("ProcessDataFormat auf RAW");
                         byte[] prozessformat = new byte[] { 2 };
@@ -2304,7 +2304,7 @@ namespace Pruefsystem
                         Hauptfenster.add_debug_log("IO_link Gebe 1mA aus");
                         gerate.dev_IOlink.ProcessData(data_norm, out write_data2);
 
-                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(34).einzelpruefung_toleranzoben_10);
+                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(34).Item4);
 
                         erg.Add(prf_allg.add_pruefergebnis(34, 1, ""));
                         gemessen_norm = gerate.dev_multimerter.getStromDC(0, 0, false);
@@ -2315,7 +2315,7 @@ namespace Pruefsystem
 
                         Hauptfenster.add_debug_log("IO_link Gebe 19mA aus");
                         gerate.dev_IOlink.ProcessData(data_lo, out write_data2);
-                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(35).einzelpruefung_toleranzoben_10);
+                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(35).Item4);
 
                      
                         erg.Add(prf_allg.add_pruefergebnis(35, 1, ""));
@@ -2354,7 +2354,7 @@ namespace Pruefsystem
                     
                         
                         bool factory;
-                        factory = factory = prf_allg.factorymode_open(prf_allg.get_toleranz(40).einzelpruefung_toleranzoben_10);       
+                        factory = factory = prf_allg.factorymode_open(prf_allg.get_toleranz(40).Item4);       
                         erg.Add(prf_allg.add_pruefergebnis(40, prf_allg.istEntriegelt(), ""));
 
                         
@@ -2363,7 +2363,7 @@ namespace Pruefsystem
 
                             Hauptfenster.add_debug_log("WriteDeviceData 4..20mA");
                             byte[] cmd_modus_norm = new byte[] { 0x09 };
-                            Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(41).einzelpruefung_toleranzoben_10, 3);
+                            Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(41).Item4, 3);
                             erg.Add(prf_allg.add_pruefergebnis(41, modus_spannung_ioort, ""));
 
                             Hauptfenster.add_debug_log("ProcessDataFormat auf RAW");
@@ -2373,7 +2373,7 @@ namespace Pruefsystem
                             Hauptfenster.add_debug_log("IO_link Gebe 4mA aus");
                             gerate.dev_IOlink.ProcessData(data_hi, out write_data2);
 
-                            System.Threading.Thread.Sleep(prf_allg.get_toleranz(42).einzelpruefung_toleranzoben_10);
+                            System.Threading.Thread.Sleep(prf_allg.get_toleranz(42).Item4);
 
                         
                         erg.Add(prf_allg.add_pruefergebnis(42, 1, ""));
@@ -2385,7 +2385,7 @@ namespace Pruefsystem
                             Hauptfenster.add_debug_log("IO_link Gebe 20mA aus");
                             gerate.dev_IOlink.ProcessData(data_reset, out write_data2);
 
-                            System.Threading.Thread.Sleep(prf_allg.get_toleranz(43).einzelpruefung_toleranzoben_10);
+                            System.Threading.Thread.Sleep(prf_allg.get_toleranz(43).Item4);
 
                         
                         erg.Add(prf_allg.add_pruefergebnis(43, 1, ""));
@@ -2492,7 +2492,7 @@ namespace Pruefsystem
                 {
 
                
-                    bool factory = prf_allg.factorymode_open(prf_allg.get_toleranz(14).einzelpruefung_toleranzoben_10); ;
+                    bool factory = prf_allg.factorymode_open(prf_allg.get_toleranz(14).Item4); ;
                     erg.Add(prf_allg.add_pruefergebnis(14, prf_allg.istEntriegelt(), ""));
                
                     if (Hauptfenster.reset_modul_abgleich)
@@ -2514,7 +2514,7 @@ namespace Pruefsystem
                     //-10...10
                    Hauptfenster.add_debug_log("WriteDeviceData -10..10V");
                     byte[] cmd_modus_norm = new byte[] { 0x02 };
-                    Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(15).einzelpruefung_toleranzoben_10, 3);
+                    Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(15).Item4, 3);
                     erg.Add(prf_allg.add_pruefergebnis(15, modus_spannung_ioort, ""));
                     Hauptfenster.add_debug_log("RAW Modus aktivieren");
                     byte[] prozessformat = new byte[] { 2 };
@@ -2522,17 +2522,17 @@ namespace Pruefsystem
                     
 
                     //abgleich 
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(15).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(15).Item4);
                     Hauptfenster.add_debug_log("Kalibrator U=9.0V");
                     gerate.dev_kalibrator.setSpannungAusgang(9);
                     gerate.dev_kalibrator.setOutputEnable();
                   
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(16).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(16).Item4);
 
                     erg.Add(prf_allg.add_pruefergebnis(16, 1, ""));
                     spannung_ist_norm = read_spannung_mittel_ioling_bi(IN_SW_Abgl_r_spann_anz, true);
 
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(17).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(17).Item4);
 
                 
                     erg.Add(prf_allg.add_pruefergebnis(17, 1, ""));
@@ -2541,7 +2541,7 @@ namespace Pruefsystem
                     Hauptfenster.add_debug_log("Kalibrator U=1V");
                     gerate.dev_kalibrator.setSpannungAusgang(1);
 
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(18).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(18).Item4);
 
                   
                     erg.Add(prf_allg.add_pruefergebnis(18, 1, ""));
@@ -2552,7 +2552,7 @@ namespace Pruefsystem
                     // follows that.
                     spannung_ist_hi = read_spannung_mittel_ioling_bi(IN_SW_Abgl_r_spann_anz, true);
 
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(19).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(19).Item4);
 
                     
                     erg.Add(prf_allg.add_pruefergebnis(19, 1, ""));
@@ -2589,25 +2589,25 @@ namespace Pruefsystem
                 if (modus == 2)
                 {
 
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(25).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(25).Item4);
                     bool em = prf_allg.istEntriegelt();
                     erg.Add(prf_allg.add_pruefergebnis(27, prf_allg.istEntriegelt(), ""));
 
                     Hauptfenster.add_debug_log("WriteDeviceData 0..10V");
                     byte[] cmd_modus_norm = new byte[] { 0x01 };
-                    Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(28).einzelpruefung_toleranzoben_10, 3);
+                    Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(28).Item4, 3);
                     erg.Add(prf_allg.add_pruefergebnis(28, modus_spannung_ioort, ""));
 
                     Hauptfenster.add_debug_log("RAW Modus aktivieren");
                     byte[] prozessformat = new byte[] { 2 };
                     gerate.dev_IOlink.WriteDeviceData(148, 0, prozessformat);
 
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(28).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(28).Item4);
                     Hauptfenster.add_debug_log("Kalibrator U=9.0V");
                     gerate.dev_kalibrator.setSpannungAusgang(9);
                     gerate.dev_kalibrator.setOutputEnable();
 
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(29).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(29).Item4);
 
                     erg.Add(prf_allg.add_pruefergebnis(29, 1, ""));
                     // The 0..10 V mode is also averaged with the bipolar reader, but with raw set
@@ -2615,18 +2615,18 @@ namespace Pruefsystem
                     spannung_ist_norm = read_spannung_mittel_ioling_bi(IN_SW_Abgl_r_spann_anz, true);
 
 
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(30).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(30).Item4);
 
                     erg.Add(prf_allg.add_pruefergebnis(30, 1, ""));
                     Hauptfenster.add_debug_log("Kalibrator U=1.0V");
                     gerate.dev_kalibrator.setSpannungAusgang(1);
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(31).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(31).Item4);
 
                     erg.Add(prf_allg.add_pruefergebnis(31, 1, ""));
 
                     spannung_ist_hi = read_spannung_mittel_ioling_bi(IN_SW_Abgl_r_spann_anz, true);
 
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(32).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(32).Item4);
 
                     erg.Add(prf_allg.add_pruefergebnis(32, 1, ""));
 
@@ -2725,31 +2725,31 @@ namespace Pruefsystem
                 {
 
                     
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(38).einzelpruefung_toleranzoben_10);
-                        bool factory = prf_allg.factorymode_open(prf_allg.get_toleranz(38).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(38).Item4);
+                        bool factory = prf_allg.factorymode_open(prf_allg.get_toleranz(38).Item4);
                         erg.Add(prf_allg.add_pruefergebnis(38, prf_allg.istEntriegelt(), ""));
 
                         Hauptfenster.add_debug_log("WriteDeviceData 0..20mA");
 
                         byte[] cmd_modus_norm = new byte[] { 3 };
-                        Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(39).einzelpruefung_toleranzoben_10, 3);
+                        Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(39).Item4, 3);
                         erg.Add(prf_allg.add_pruefergebnis(39, modus_spannung_ioort, ""));
                         Hauptfenster.add_debug_log("ProcessDataFormat auf RAW");
                         byte[] prozessformat = new byte[] { 2 };
                         gerate.dev_IOlink.WriteDeviceData(148, 0, prozessformat);
 
 
-                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(39).einzelpruefung_toleranzoben_10);
+                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(39).Item4);
                         Hauptfenster.add_debug_log("Kalibrator I=2mA");
                         gerate.dev_kalibrator.setStromAusgang(0.002);
                         gerate.dev_kalibrator.setOutputEnable();
                         
-                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(40).einzelpruefung_toleranzoben_10);
+                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(40).Item4);
 
                         erg.Add(prf_allg.add_pruefergebnis(40, 1, ""));
                         Tuple<Double, int> erg_messung = read_strom_mittel_ioling_full(IN_SW_Abgl_r_strom_anz, true);
 
-                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(41).einzelpruefung_toleranzoben_10);
+                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(41).Item4);
 
                    
                         erg.Add(prf_allg.add_pruefergebnis(41, 1, ""));
@@ -2757,12 +2757,12 @@ namespace Pruefsystem
                         Hauptfenster.add_debug_log("Kalibrator I=18mA");
                         gerate.dev_kalibrator.setStromAusgang(0.018);
                         gerate.dev_kalibrator.setOutputEnable();
-                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(42).einzelpruefung_toleranzoben_10);
+                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(42).Item4);
                         
                         erg.Add(prf_allg.add_pruefergebnis(42, 1, ""));
                         
                     Tuple<Double, int> erg_messung_2 = read_strom_mittel_ioling_full(IN_SW_Abgl_r_strom_anz, true);
-                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(43).einzelpruefung_toleranzoben_10);
+                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(43).Item4);
                         
 
                         erg.Add(prf_allg.add_pruefergebnis(43, 1, ""));
@@ -2797,7 +2797,7 @@ namespace Pruefsystem
                 {
 
                   
-                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(49).einzelpruefung_toleranzoben_10);
+                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(49).Item4);
                         bool istero = prf_allg.istEntriegelt();
                         erg.Add(prf_allg.add_pruefergebnis(49, prf_allg.istEntriegelt(), ""));
 
@@ -2805,7 +2805,7 @@ namespace Pruefsystem
 
                         Hauptfenster.add_debug_log("WriteDeviceData 4..20mA");
                         byte[] cmd_modus_norm = new byte[] { 4 };
-                        Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(50).einzelpruefung_toleranzoben_10, 3);
+                        Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(50).Item4, 3);
                         erg.Add(prf_allg.add_pruefergebnis(50, modus_spannung_ioort, ""));
                         Hauptfenster.add_debug_log("ProcessDataFormat auf RAW");
                         byte[] prozessformat = new byte[] { 2 };
@@ -2813,15 +2813,15 @@ namespace Pruefsystem
 
 
 
-                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(50).einzelpruefung_toleranzoben_10);
+                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(50).Item4);
                         Hauptfenster.add_debug_log("Kalibrator I=5.6mA");
                         gerate.dev_kalibrator.setStromAusgang(0.0056);
                         gerate.dev_kalibrator.setOutputEnable();
 
-                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(51).einzelpruefung_toleranzoben_10);
+                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(51).Item4);
 
                         erg.Add(prf_allg.add_pruefergebnis(51, 1, ""));
-                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(52).einzelpruefung_toleranzoben_10);
+                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(52).Item4);
                         Tuple<Double, int> gemessen_norm_1 = read_strom_mittel_ioling_hi(IN_SW_Abgl_r_strom_anz, true);
 
                      
@@ -2830,10 +2830,10 @@ namespace Pruefsystem
                         Hauptfenster.add_debug_log("Kalibrator I=18.4mA");
                         gerate.dev_kalibrator.setStromAusgang(0.0184);
                         gerate.dev_kalibrator.setOutputEnable();
-                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(53).einzelpruefung_toleranzoben_10);
+                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(53).Item4);
                        
                         erg.Add(prf_allg.add_pruefergebnis(53, 1, ""));
-                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(54).einzelpruefung_toleranzoben_10);
+                        System.Threading.Thread.Sleep(prf_allg.get_toleranz(54).Item4);
                         Tuple<Double, int> gemessen_norm_2 = read_strom_mittel_ioling_hi(IN_SW_Abgl_r_strom_anz, true);
 
                   
@@ -2938,18 +2938,18 @@ namespace Pruefsystem
                 prf_allg.wait_IO_Link_ready(3000);
                 System.Threading.Thread.Sleep(500);
                 Hauptfenster.add_debug_log("factorymode_open");
-                bool factory = prf_allg.factorymode_open(prf_allg.get_toleranz(pruefnumer +1).einzelpruefung_toleranzoben_10);
+                bool factory = prf_allg.factorymode_open(prf_allg.get_toleranz(pruefnumer +1).Item4);
                 erg.Add(prf_allg.add_pruefergebnis(pruefnumer + 1, prf_allg.istEntriegelt(), ""));
                 Hauptfenster.add_debug_log("WriteDeviceData 0..20mA");
                 byte[] cmd_modus_norm = new byte[] { 3 };
-                Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(pruefnumer+ 2).einzelpruefung_toleranzoben_10, 3);
+                Double modus_spannung_ioort = prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(pruefnumer+ 2).Item4, 3);
                 erg.Add(prf_allg.add_pruefergebnis(pruefnumer + 2, modus_spannung_ioort, ""));
 
                 Hauptfenster.add_debug_log("Kalibrator I=14.5mA");
                 gerate.dev_kalibrator.setStromAusgang(0.0145);
                 gerate.dev_kalibrator.setOutputEnable();
                 
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefnumer + 3).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefnumer + 3).Item4);
                 erg.Add(prf_allg.add_pruefergebnis(pruefnumer + 3, 1, ""));
 
                 erg.Add(prf_allg.add_pruefergebnis(pruefnumer + 4, 1, ""));
@@ -2965,7 +2965,7 @@ namespace Pruefsystem
                 // The number of one-second passes is tolerance(pruefnumer+4) / 1000, integer
                 // division, so a value below 1000 skips the loop. Each pass only refreshes the
                 // display row. The readings are not checked against limits.
-                for (int a = 0; a < (prf_allg.get_toleranz(pruefnumer + 4).einzelpruefung_toleranzoben_10/1000); )
+                for (int a = 0; a < (prf_allg.get_toleranz(pruefnumer + 4).Item4/1000); )
                 {
 
                     a++;
@@ -3401,14 +3401,14 @@ namespace Pruefsystem
                 {
                     Hauptfenster.add_debug_log("WriteDeviceData -10..10V");
                     byte[] cmd_modus_norm = new byte[] { 0x07 };
-                    prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(15).einzelpruefung_toleranzoben_10, 3);
-                    prf_allg.wait_IO_Link_ready((uint)prf_allg.get_toleranz(15).einzelpruefung_toleranzoben_10);
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(15).einzelpruefung_toleranzoben_10);
+                    prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(15).Item4, 3);
+                    prf_allg.wait_IO_Link_ready((uint)prf_allg.get_toleranz(15).Item4);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(15).Item4);
                 }
                 else
                 {
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(15).einzelpruefung_toleranzoben_10);
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(15).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(15).Item4);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(15).Item4);
                 }
 
 
@@ -3419,13 +3419,13 @@ namespace Pruefsystem
                 erg.Add(prf_allg.add_pruefergebnis(15, Convert.ToDouble(statusout[0].ToString()), ""));
                 Hauptfenster.add_debug_log("IO_link Gebe -10V aus");
                 gerate.dev_IOlink.ProcessData(write_data, out write_data4);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(20).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(20).Item4);
                 double new_value = read_spannung_mittel(0, OUT_SW_Uebr_r_spann_anz);
                 erg.Add(prf_allg.add_pruefergebnis(20, new_value, "V", 1));
 
                 Hauptfenster.add_debug_log("IO_link Gebe -0V aus");
                 gerate.dev_IOlink.ProcessData(write_data2, out write_data4);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(21).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(21).Item4);
                 new_value = read_spannung_mittel(0, OUT_SW_Uebr_r_spann_anz);
                 erg.Add(prf_allg.add_pruefergebnis(21, new_value, "V", 2));
 
@@ -3433,7 +3433,7 @@ namespace Pruefsystem
                 // scored against step 22.
                 Hauptfenster.add_debug_log("IO_link Gebe -10V aus");
                 gerate.dev_IOlink.ProcessData(write_data3, out write_data4);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(22).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(22).Item4);
                 new_value = read_spannung_mittel(0, OUT_SW_Uebr_r_spann_anz);
                 erg.Add(prf_allg.add_pruefergebnis(22, new_value, "V", 3));
 
@@ -3496,13 +3496,13 @@ namespace Pruefsystem
                 {
                     Hauptfenster.add_debug_log("WriteDeviceData 0..10V");
                     byte[] cmd_modus_norm = new byte[] { 0x06 };
-                    prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(25).einzelpruefung_toleranzoben_10, 3);
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(25).einzelpruefung_toleranzoben_10);
+                    prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(25).Item4, 3);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(25).Item4);
                 }
                 else
                 {
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(25).einzelpruefung_toleranzoben_10);
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(25).einzelpruefung_toleranzoben_10);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(25).Item4);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(25).Item4);
                 }
 
 
@@ -3512,13 +3512,13 @@ namespace Pruefsystem
                 erg.Add(prf_allg.add_pruefergebnis(25, Convert.ToDouble(statusout[0].ToString()), ""));
                 Hauptfenster.add_debug_log("IO_link Gebe 0V aus");
                 gerate.dev_IOlink.ProcessData(write_data2, out write_data4);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(29).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(29).Item4);
                 double new_value = read_spannung_mittel(0, OUT_SW_Uebr_r_spann_anz);
                 erg.Add(prf_allg.add_pruefergebnis(29, new_value, "V", 4));
 
                 Hauptfenster.add_debug_log("IO_link Gebe 10V aus");
                 gerate.dev_IOlink.ProcessData(write_data3, out write_data4);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(30).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(30).Item4);
                 new_value = read_spannung_mittel(0, OUT_SW_Uebr_r_spann_anz);
                 erg.Add(prf_allg.add_pruefergebnis(30, new_value, "V", 5));
 
@@ -3580,9 +3580,9 @@ namespace Pruefsystem
                 {
                     cmd_modus_norm = new byte[] { 0x02 };
                     Hauptfenster.add_debug_log("WriteDeviceData -10..10V");
-                    prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(15).einzelpruefung_toleranzoben_10, 3);
-                    prf_allg.wait_IO_Link_ready((uint)prf_allg.get_toleranz(15).einzelpruefung_toleranzoben_10);
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(15).einzelpruefung_toleranzoben_10);
+                    prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(15).Item4, 3);
+                    prf_allg.wait_IO_Link_ready((uint)prf_allg.get_toleranz(15).Item4);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(15).Item4);
                 }
 
                 byte[] statusout = new byte[2];
@@ -3591,14 +3591,14 @@ namespace Pruefsystem
                 Hauptfenster.add_debug_log("Kalibrator U=10V");
                 gerate.dev_kalibrator.setSpannungAusgang(10);
                 gerate.dev_kalibrator.setOutputEnable();
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(21).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(21).Item4);
                 Double gemessen_norm_hi = read_spannung_mittel_ioling_bi(IN_SW_Uebr_r_spann_anz, false);
                 erg.Add(prf_allg.add_pruefergebnis(21, gemessen_norm_hi, "V", 10));
 
                 Hauptfenster.add_debug_log("Kalibrator U=0V");
                 gerate.dev_kalibrator.setSpannungAusgang(0);
                 gerate.dev_kalibrator.setOutputEnable();
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(22).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(22).Item4);
                 gemessen_norm_hi = read_spannung_mittel_ioling_bi(IN_SW_Uebr_r_spann_anz, false);
                 erg.Add(prf_allg.add_pruefergebnis(23, gemessen_norm_hi, "V", 12));
 
@@ -3613,7 +3613,7 @@ namespace Pruefsystem
                 // With the polarity swapped, the setpoint of 10 presents -10 V at the module.
                 gerate.dev_kalibrator.setSpannungAusgang(10);
                 gerate.dev_kalibrator.setOutputEnable();
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(23).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(23).Item4);
 
 
                 gemessen_norm_hi = read_spannung_mittel_ioling_bi(IN_SW_Uebr_r_spann_anz, false);
@@ -3674,9 +3674,9 @@ namespace Pruefsystem
                 {
                     cmd_modus_norm = new byte[] { 0x01 };
                     Hauptfenster.add_debug_log("WriteDeviceData 0..10V");
-                    prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(28).einzelpruefung_toleranzoben_10, 3);
-                    prf_allg.wait_IO_Link_ready((uint)prf_allg.get_toleranz(28).einzelpruefung_toleranzoben_10);
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(28).einzelpruefung_toleranzoben_10);
+                    prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(28).Item4, 3);
+                    prf_allg.wait_IO_Link_ready((uint)prf_allg.get_toleranz(28).Item4);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(28).Item4);
                 }
 
                 byte[] statusout = new byte[2];
@@ -3685,14 +3685,14 @@ namespace Pruefsystem
                 Hauptfenster.add_debug_log("Kalibrator U=10V");
                 gerate.dev_kalibrator.setSpannungAusgang(10);
                 gerate.dev_kalibrator.setOutputEnable();
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(34).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(34).Item4);
                 Double gemessen_norm_hi = read_spannung_mittel_ioling_bi(IN_SW_Uebr_r_spann_anz, false);
                 erg.Add(prf_allg.add_pruefergebnis(34, gemessen_norm_hi, "V", 15));
 
                 Hauptfenster.add_debug_log("Kalibrator U=0V");
                 gerate.dev_kalibrator.setSpannungAusgang(0);
                 gerate.dev_kalibrator.setOutputEnable();
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(36).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(36).Item4);
                
                 gemessen_norm_hi = read_spannung_mittel_ioling_bi(IN_SW_Uebr_r_spann_anz, false);
                 erg.Add(prf_allg.add_pruefergebnis(36, gemessen_norm_hi, "V", 17));
@@ -3763,16 +3763,16 @@ namespace Pruefsystem
                 {
                     Hauptfenster.add_debug_log("WriteDeviceData 0..20mA");
                     byte[] cmd_modus_norm = new byte[] { 0x08 };
-                    prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(33).einzelpruefung_toleranzoben_10, 3);
-                    prf_allg.wait_IO_Link_ready((uint)prf_allg.get_toleranz(33).einzelpruefung_toleranzoben_10);
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(33).einzelpruefung_toleranzoben_10);
+                    prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(33).Item4, 3);
+                    prf_allg.wait_IO_Link_ready((uint)prf_allg.get_toleranz(33).Item4);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(33).Item4);
                 }
                 statusout = new byte[2];
                 gerate.dev_IOlink.ReadDeviceData(68, 0, out statusout);
                 erg.Add(prf_allg.add_pruefergebnis(33, Convert.ToDouble(statusout[0].ToString()), ""));
                 Hauptfenster.add_debug_log("IO_link Gebe 1mA aus");
                 gerate.dev_IOlink.ProcessData(cmd_1ma, out write_data2);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(37).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(37).Item4);
                 double new_value = read_strom_mittel(0, OUT_SW_Uebr_r_strom_anz);
                 erg.Add(prf_allg.add_pruefergebnis(37, new_value, "A", 6));
 
@@ -3781,7 +3781,7 @@ namespace Pruefsystem
 
                 gerate.dev_IOlink.ProcessData(cmd_19ma, out write_data2);
 
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(38).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(38).Item4);
                 new_value = read_strom_mittel(0, OUT_SW_Uebr_r_strom_anz);
                 erg.Add(prf_allg.add_pruefergebnis(38, new_value, "A", 7));
 
@@ -3847,9 +3847,9 @@ namespace Pruefsystem
                 {
                     Hauptfenster.add_debug_log("WriteDeviceData 4..20mA");
                     byte[] cmd_modus_norm = new byte[] { 0x09 };
-                    prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(41).einzelpruefung_toleranzoben_10, 3);
-                    prf_allg.wait_IO_Link_ready((uint)prf_allg.get_toleranz(41).einzelpruefung_toleranzoben_10);
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(41).einzelpruefung_toleranzoben_10);
+                    prf_allg.switch_mode(cmd_modus_norm, prf_allg.get_toleranz(41).Item4, 3);
+                    prf_allg.wait_IO_Link_ready((uint)prf_allg.get_toleranz(41).Item4);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(41).Item4);
                 }
                 statusout = new byte[2];
                 gerate.dev_IOlink.ReadDeviceData(68, 0, out statusout);
@@ -3858,7 +3858,7 @@ namespace Pruefsystem
                 // cmd_oben is logged as 4 mA and cmd_low as 20 mA. The names do not match the
                 // logged levels.
                 gerate.dev_IOlink.ProcessData(cmd_oben, out write_data2);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(45).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(45).Item4);
                 double new_value = read_strom_mittel(0, OUT_SW_Uebr_r_strom_anz);
                 erg.Add(prf_allg.add_pruefergebnis(45, new_value, "A", 8));
 
@@ -3867,7 +3867,7 @@ namespace Pruefsystem
 
                 gerate.dev_IOlink.ProcessData(cmd_low, out write_data2);
 
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(46).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(46).Item4);
                 new_value = read_strom_mittel(0, OUT_SW_Uebr_r_strom_anz);
                 erg.Add(prf_allg.add_pruefergebnis(46, new_value, "A", 9));
 
@@ -3929,9 +3929,9 @@ namespace Pruefsystem
                 {
                     cmd_norm = new byte[] { 0x03 };
                     Hauptfenster.add_debug_log("WriteDeviceData 0..20mA");
-                    prf_allg.switch_mode(cmd_norm, prf_allg.get_toleranz(39).einzelpruefung_toleranzoben_10, 3);
-                    prf_allg.wait_IO_Link_ready((uint)prf_allg.get_toleranz(39).einzelpruefung_toleranzoben_10);
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(39).einzelpruefung_toleranzoben_10);
+                    prf_allg.switch_mode(cmd_norm, prf_allg.get_toleranz(39).Item4, 3);
+                    prf_allg.wait_IO_Link_ready((uint)prf_allg.get_toleranz(39).Item4);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(39).Item4);
                 }
 
                 byte[] statusout = new byte[2];
@@ -3940,7 +3940,7 @@ namespace Pruefsystem
                 Hauptfenster.add_debug_log("Kalibrator I=20mA");
                 gerate.dev_kalibrator.setStromAusgang(0.020);
                 gerate.dev_kalibrator.setOutputEnable();
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(45).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(45).Item4);
                 Tuple<Double, int> gemessen_norm_hi = read_strom_mittel_ioling_full(IN_SW_Uebr_r_strom_anz, false);
                 // A failed read returns (0, 0), which records 0 A instead of an error.
                 erg.Add(prf_allg.add_pruefergebnis(45, gemessen_norm_hi.Item1 / 1000.0, "A", 18));
@@ -3950,7 +3950,7 @@ namespace Pruefsystem
                 gerate.dev_kalibrator.setStromAusgang(0);
                 gerate.dev_kalibrator.setOutputEnable();
 
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(47).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(47).Item4);
                 gemessen_norm_hi = read_strom_mittel_ioling_full(IN_SW_Uebr_r_strom_anz, false);
                 erg.Add(prf_allg.add_pruefergebnis(47, gemessen_norm_hi.Item1 / 1000.0, "A", 20));
 
@@ -4013,9 +4013,9 @@ namespace Pruefsystem
                 {
                     cmd_norm = new byte[] { 0x04 };
                     Hauptfenster.add_debug_log("WriteDeviceData 4..20mA");
-                    prf_allg.switch_mode(cmd_norm, prf_allg.get_toleranz(50).einzelpruefung_toleranzoben_10, 3);
-                    prf_allg.wait_IO_Link_ready((uint)prf_allg.get_toleranz(50).einzelpruefung_toleranzoben_10);
-                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(50).einzelpruefung_toleranzoben_10);
+                    prf_allg.switch_mode(cmd_norm, prf_allg.get_toleranz(50).Item4, 3);
+                    prf_allg.wait_IO_Link_ready((uint)prf_allg.get_toleranz(50).Item4);
+                    System.Threading.Thread.Sleep(prf_allg.get_toleranz(50).Item4);
                 }
 
                 byte[] statusout = new byte[2];
@@ -4024,7 +4024,7 @@ namespace Pruefsystem
                 Hauptfenster.add_debug_log("Kalibrator I=20mA");
                 gerate.dev_kalibrator.setStromAusgang(0.020);
                 gerate.dev_kalibrator.setOutputEnable();
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(56).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(56).Item4);
                 Tuple<Double, int> gemessen_norm_hi = read_strom_mittel_ioling_hi(IN_SW_Uebr_r_strom_anz, false);
                 erg.Add(prf_allg.add_pruefergebnis(56, gemessen_norm_hi.Item1 / 1000.0, "A", 21));
 
@@ -4032,7 +4032,7 @@ namespace Pruefsystem
                 gerate.dev_kalibrator.setStromAusgang(0.004);
                 gerate.dev_kalibrator.setOutputEnable();
 
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(58).einzelpruefung_toleranzoben_10);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(58).Item4);
                 gemessen_norm_hi = read_strom_mittel_ioling_hi(IN_SW_Uebr_r_strom_anz, false);
                 erg.Add(prf_allg.add_pruefergebnis(58, gemessen_norm_hi.Item1 / 1000.0, "A", 23));
 

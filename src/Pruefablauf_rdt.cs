@@ -763,9 +763,9 @@ namespace Pruefsystem
 
                 Hauptfenster.add_debug_log("Lese Alte werte");
                 byte[] AltAbgleich = new byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x65, 0x0, ref AltAbgleich);
+                gerate.dev_IOlink.ReadDeviceData(0x65, 0x0, out AltAbgleich);
                 Hauptfenster.add_debug_log("Alte werte: " + BitConverter.ToString(AltAbgleich));
-                gerate.dev_IOlink.ReadDeviceData(0x62, 0x0, ref AltAbgleich);
+                gerate.dev_IOlink.ReadDeviceData(0x62, 0x0, out AltAbgleich);
                 Hauptfenster.add_debug_log("Alte werte: " + BitConverter.ToString(AltAbgleich));
                 Array.Reverse(daten_0x65);
                 gerate.dev_IOlink.WriteDeviceData(0x65, index_x65, daten_0x65);
@@ -898,7 +898,7 @@ namespace Pruefsystem
         {
             byte[] data = new byte[0];
             Hauptfenster.add_debug_log("Lese Prozessdaten");
-            gerate.dev_IOlink.ProcessData(null, ref data);
+            gerate.dev_IOlink.ProcessData(null, out data);
 
             int Value = IntFromArray(data);
             int value_32bit = Value;
@@ -916,7 +916,7 @@ namespace Pruefsystem
         {
             byte[] data = new byte[0];
             Hauptfenster.add_debug_log("Lese Prozessdaten");
-            gerate.dev_IOlink.ProcessData(null, ref data);
+            gerate.dev_IOlink.ProcessData(null, out data);
 
             int Value = IntFromArray(data);
             double value_in_celius = Value * faktor;
@@ -932,7 +932,7 @@ namespace Pruefsystem
             byte[] data = new byte[0];
             Hauptfenster.add_debug_log("Lese read_aux_adc_raw_value");
             byte[] daten = new byte[4];
-            gerate.dev_IOlink.ReadDeviceData(0x93, 0x2, ref daten);
+            gerate.dev_IOlink.ReadDeviceData(0x93, 0x2, out daten);
             Array.Reverse(daten);
             int value = BitConverter.ToInt32(daten, 0);
             Hauptfenster.add_debug_log("read_aux_adc_raw_value: " + BitConverter.ToString(daten));
@@ -971,7 +971,7 @@ namespace Pruefsystem
             byte[] data = new byte[0];
             Hauptfenster.add_debug_log("Lese read_main_adc_raw_value");
             byte[] daten = new byte[4];
-            gerate.dev_IOlink.ReadDeviceData(0x93, 0x1, ref daten);
+            gerate.dev_IOlink.ReadDeviceData(0x93, 0x1, out daten);
             Array.Reverse(daten);
             uint ADU_VALUE_2 = (BitConverter.ToUInt32(daten, 0));
             int ADU_VALUE = (BitConverter.ToInt32(daten, 0));
@@ -1694,34 +1694,34 @@ namespace Pruefsystem
                 byte[] daten = new byte[2];
                 // Each buffer starts at two bytes. The strings are decoded with the system default
                 // code page.
-                gerate.dev_IOlink.ReadDeviceData(0x10, 0x0, ref daten);
+                gerate.dev_IOlink.ReadDeviceData(0x10, 0x0, out daten);
                 Hauptfenster.modul_infos_VendorName = System.Text.Encoding.Default.GetString(daten).ToString();
                 byte[] daten1 = new byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x11, 0x0, ref daten1);
+                gerate.dev_IOlink.ReadDeviceData(0x11, 0x0, out daten1);
                 Hauptfenster.modul_infos_VendorText = System.Text.Encoding.Default.GetString(daten1).ToString();
                 byte[] daten2 = new byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x12, 0x0, ref daten2);
+                gerate.dev_IOlink.ReadDeviceData(0x12, 0x0, out daten2);
                 Hauptfenster.modul_infos_ProductName = System.Text.Encoding.Default.GetString(daten2).ToString();
                 byte[] daten3 = new byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x13, 0x0, ref daten3);
+                gerate.dev_IOlink.ReadDeviceData(0x13, 0x0, out daten3);
                 Hauptfenster.modul_infos_ProductID = System.Text.Encoding.Default.GetString(daten3).ToString();
                 byte[] daten4 = new byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x14, 0x0, ref daten4);
+                gerate.dev_IOlink.ReadDeviceData(0x14, 0x0, out daten4);
                 Hauptfenster.modul_infos_ProductText = System.Text.Encoding.Default.GetString(daten4).ToString();
                 byte[] daten5 = new byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x15, 0x0, ref daten5);
+                gerate.dev_IOlink.ReadDeviceData(0x15, 0x0, out daten5);
                 Hauptfenster.modul_infos_SerialNumber = System.Text.Encoding.Default.GetString(daten5).ToString();
                 byte[] daten6 = new byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x16, 0x0, ref daten6);
+                gerate.dev_IOlink.ReadDeviceData(0x16, 0x0, out daten6);
                 Hauptfenster.modul_infos_HardwareRevision = System.Text.Encoding.Default.GetString(daten6).ToString();
                 byte[] daten7 = new byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x17, 0x0, ref daten7);
+                gerate.dev_IOlink.ReadDeviceData(0x17, 0x0, out daten7);
                 Hauptfenster.modul_infos_FirmwareRevision = System.Text.Encoding.Default.GetString(daten7).ToString();
 
 
                 //--Modul Diagnose---Daten einlesen
                 byte[] daten8 = new byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x12, 0x0, ref daten8);
+                gerate.dev_IOlink.ReadDeviceData(0x12, 0x0, out daten8);
                 String x12 = System.Text.Encoding.Default.GetString(daten8);
                 string result12 = x12.ToString();
                 ListViewItem item = new ListViewItem();
@@ -1768,7 +1768,7 @@ namespace Pruefsystem
                 {
                     prf_allg.factorymode_open(10);
                     byte[] daten22 = new byte[2];
-                    gerate.dev_IOlink.ReadDeviceData(0x12, 0x0, ref daten22);
+                    gerate.dev_IOlink.ReadDeviceData(0x12, 0x0, out daten22);
                     String x122 = System.Text.Encoding.Default.GetString(daten22);
                     string result122 = x122.ToString();
 
@@ -2037,7 +2037,7 @@ namespace Pruefsystem
 
                 prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4);
                 byte[] data3 = new byte[4];
-                gerate.dev_IOlink.ReadDeviceData(0x45, 0x0, ref data3);
+                gerate.dev_IOlink.ReadDeviceData(0x45, 0x0, out data3);
                 // Byte 2 of register 0x45 as an 8-character binary string. Index 5 of the string
                 // is bit 2 (MSB first), and it is recorded as 0 or 1.
                 string bitsString3 = System.Convert.ToString(data3[2], 2).PadLeft(8, '0');
@@ -2052,7 +2052,7 @@ namespace Pruefsystem
 
                 prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4);
                 byte[] data4 = new byte[4];
-                gerate.dev_IOlink.ReadDeviceData(0x45, 0x0, ref data4);
+                gerate.dev_IOlink.ReadDeviceData(0x45, 0x0, out data4);
                 string bitsString4 = System.Convert.ToString(data4[2], 2).PadLeft(8, '0');
                 Hauptfenster.add_debug_log("Lese Daten von 0x45:  " + BitConverter.ToString(data4, 0) + " BitArray: " + bitsString4);
 
@@ -2068,7 +2068,7 @@ namespace Pruefsystem
 
                 byte[] data5 = new byte[4];
                 prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4);
-                gerate.dev_IOlink.ReadDeviceData(0x45, 0x0, ref data5);
+                gerate.dev_IOlink.ReadDeviceData(0x45, 0x0, out data5);
                 string bitsString5 = System.Convert.ToString(data5[2], 2).PadLeft(8, '0');
                 Hauptfenster.add_debug_log("Lese Daten von 0x45:  " + BitConverter.ToString(data5, 0) + " BitArray: " + bitsString5);
 
@@ -2219,7 +2219,7 @@ namespace Pruefsystem
                 // Only two bytes are allocated, yet index 3 is read and ToInt32 needs four. This
                 // works only if ReadDeviceData replaces the array with a longer one.
                 byte[] voltage = new byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x45, 0x0, ref voltage);
+                gerate.dev_IOlink.ReadDeviceData(0x45, 0x0, out voltage);
                 string hex = BitConverter.ToString(voltage, 0);
                 Hauptfenster.add_debug_log("Lese Daten von 0x45:  " + BitConverter.ToString(voltage, 0));
                 int iValue = BitConverter.ToInt32(voltage, 0);
@@ -2248,7 +2248,7 @@ namespace Pruefsystem
                 System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
 
                 byte[] voltage_1 = new byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x45, 0x0, ref voltage_1);
+                gerate.dev_IOlink.ReadDeviceData(0x45, 0x0, out voltage_1);
                 Hauptfenster.add_debug_log("Lese Daten von 0x45:  " + BitConverter.ToString(voltage_1, 0));
 
                 int iValue1 = BitConverter.ToInt32(voltage_1, 0);
@@ -2271,7 +2271,7 @@ namespace Pruefsystem
                 System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
 
                 byte[] voltage_2 = new byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x45, 0x0, ref voltage_2);
+                gerate.dev_IOlink.ReadDeviceData(0x45, 0x0, out voltage_2);
                 Hauptfenster.add_debug_log("Lese Daten von 0x45:  " + BitConverter.ToString(voltage_2, 0));
                 int iValue2 = BitConverter.ToInt32(voltage_2, 0);
                 bool device_voltage_enable2 = IsBitSet(voltage_2[3], 5);
@@ -2293,7 +2293,7 @@ namespace Pruefsystem
                 System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
 
                 byte[] voltage_3 = new byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x45, 0x0, ref voltage_3);
+                gerate.dev_IOlink.ReadDeviceData(0x45, 0x0, out voltage_3);
                 Hauptfenster.add_debug_log("Lese Daten von 0x45:  " + BitConverter.ToString(voltage_3, 0));
                 int iValue3 = BitConverter.ToInt32(voltage_3, 0);
 
@@ -2313,7 +2313,7 @@ namespace Pruefsystem
                 System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
 
                 byte[] voltage_4 = new byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x45, 0x0, ref voltage_4);
+                gerate.dev_IOlink.ReadDeviceData(0x45, 0x0, out voltage_4);
                 Hauptfenster.add_debug_log("Lese Daten von 0x45:  " + BitConverter.ToString(voltage_4, 0));
                 int iValue4 = BitConverter.ToInt32(voltage_4, 0);
 
@@ -2602,7 +2602,7 @@ namespace Pruefsystem
             //test idx_48
             Hauptfenster.add_debug_log("lese_temperatur() - Prüfe idx_48");
             byte[] data48 = new byte[2];
-            gerate.dev_IOlink.ReadDeviceData(0x48, 0x0, ref data48);
+            gerate.dev_IOlink.ReadDeviceData(0x48, 0x0, out data48);
             // Only the first byte is compared and written, so callers pass one-byte arrays.
             if (data48[0] != idx_48[0])
             {
@@ -2610,14 +2610,14 @@ namespace Pruefsystem
                 Hauptfenster.add_debug_log("lese_temperatur() - Update register idx_48");
                 prf_allg.write_io_link(0x48, 0x0, idx_48);
                 prf_allg.warten(prf_allg.get_toleranz(pruefnr).Item4, " Warten nach Schreibvorgang.");
-                gerate.dev_IOlink.ReadDeviceData(0x48, 0x0, ref data48);
+                gerate.dev_IOlink.ReadDeviceData(0x48, 0x0, out data48);
                 erg.Add(prf_allg.add_pruefergebnis(pruefnr, Convert.ToDouble(data48[0].ToString()), ""));
             }
 
             //test idx_44
             Hauptfenster.add_debug_log("lese_temperatur() - Prüfe idx_44");
             byte[] data = new byte[2];
-            gerate.dev_IOlink.ReadDeviceData(0x44, 0x0, ref data);
+            gerate.dev_IOlink.ReadDeviceData(0x44, 0x0, out data);
             if (data[0] != idx_44[0])
             {
                 pruefnr = pruefnr + 1;
@@ -2936,7 +2936,7 @@ namespace Pruefsystem
                 prf_allg.write_io_link(0x48, 0x0, new byte[] {  0x1 });
                 prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, "Warten nach Schreiben");
                 byte[] daten_48 = new byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x48, 0x0, ref daten_48);
+                gerate.dev_IOlink.ReadDeviceData(0x48, 0x0, out daten_48);
                 ergebnisse_pruefung.Add(prf_allg.add_pruefergebnis(pruefindex, Convert.ToDouble(daten_48[0].ToString()), ""));
                 pruefindex++;
 
@@ -2972,10 +2972,10 @@ namespace Pruefsystem
                 Hauptfenster.add_debug_log("Ergbnis: Zwischenspeicher Offset_0x63: " + BitConverter.ToString(offset_idx64));
 
                 byte[] get_original_0x64 = new byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x64, 0x0, ref get_original_0x64);
+                gerate.dev_IOlink.ReadDeviceData(0x64, 0x0, out get_original_0x64);
                 Hauptfenster.add_debug_log("Abgleich RDT() Vor reset - ReadDeviceData(0x64, 0x0, \t" + BitConverter.ToString(get_original_0x64));
 
-                gerate.dev_IOlink.ReadDeviceData(0x67, 0x0, ref get_original_0x64);
+                gerate.dev_IOlink.ReadDeviceData(0x67, 0x0, out get_original_0x64);
                 Hauptfenster.add_debug_log("Abgleich RDT()Vor reset -  ReadDeviceData(0x67, 0x0, \t" + BitConverter.ToString(get_original_0x64));
 
                 //speichern 
@@ -2992,9 +2992,9 @@ namespace Pruefsystem
                 Ergebnis = prf_allg.write_io_link(0x67, 0x0, gain_idx67);
                 ergebnisse_pruefung.Add(prf_allg.add_pruefergebnis(pruefindex, Ergebnis, ""));
 
-                gerate.dev_IOlink.ReadDeviceData(0x64, 0x0, ref get_original_0x64);
+                gerate.dev_IOlink.ReadDeviceData(0x64, 0x0, out get_original_0x64);
                 Hauptfenster.add_debug_log("Abgleich RDT() Vor reset, nach schreiben - ReadDeviceData(0x64, 0x0, \t" + BitConverter.ToString(get_original_0x64));
-                gerate.dev_IOlink.ReadDeviceData(0x67, 0x0, ref get_original_0x64);
+                gerate.dev_IOlink.ReadDeviceData(0x67, 0x0, out get_original_0x64);
                 Hauptfenster.add_debug_log("Abgleich RDT()Vor reset, nach schreiben -  ReadDeviceData(0x67, 0x0, \t" + BitConverter.ToString(get_original_0x64));
 
                 pruefindex++;
@@ -3008,9 +3008,9 @@ namespace Pruefsystem
                 ergebnisse_pruefung.Add(prf_allg.add_pruefergebnis(pruefindex, Ergebnis, ""));
                 prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, " bis Speicherung durchgeführt ist.");
                 
-                gerate.dev_IOlink.ReadDeviceData(0x64, 0x0, ref get_original_0x64);
+                gerate.dev_IOlink.ReadDeviceData(0x64, 0x0, out get_original_0x64);
                 Hauptfenster.add_debug_log("Abgleich RDT() Nach Speichern - ReadDeviceData(0x64, 0x0, \t" + BitConverter.ToString(get_original_0x64));
-                gerate.dev_IOlink.ReadDeviceData(0x67, 0x0, ref get_original_0x64);
+                gerate.dev_IOlink.ReadDeviceData(0x67, 0x0, out get_original_0x64);
                 Hauptfenster.add_debug_log("Abgleich RDT() Nach Speichern -  ReadDeviceData(0x67, 0x0, \t" + BitConverter.ToString(get_original_0x64));
                 
                 
@@ -3124,7 +3124,7 @@ namespace Pruefsystem
             //////---test idx_44--schritt1-------------
             Hauptfenster.add_debug_log("lese_temperatur() - Prüfe idx_44");
             byte[] data = new byte[2];
-            gerate.dev_IOlink.ReadDeviceData(0x44, 0x0, ref data);
+            gerate.dev_IOlink.ReadDeviceData(0x44, 0x0, out data);
             if (data[0] != idx_44[0])
             {
                 pruefnr = pruefnr + 1;
@@ -3136,13 +3136,13 @@ namespace Pruefsystem
             /////------test idx_48 -schritt 2------------------------
             Hauptfenster.add_debug_log("lese_temperatur() - Prüfe idx_48");
             byte[] data48 = new byte[2];
-            gerate.dev_IOlink.ReadDeviceData(0x48, 0x0, ref data48);
+            gerate.dev_IOlink.ReadDeviceData(0x48, 0x0, out data48);
             if (data48[0] != idx_48[0])
             {
                 pruefnr = pruefnr + 1;
                 Hauptfenster.add_debug_log("lese_temperatur() - Update register idx_48");
                 prf_allg.write_io_link(0x48, 0x0, idx_48);
-                gerate.dev_IOlink.ReadDeviceData(0x48, 0x0, ref data48);
+                gerate.dev_IOlink.ReadDeviceData(0x48, 0x0, out data48);
                 erg.Add(prf_allg.add_pruefergebnis(pruefnr, Convert.ToDouble(data48[0].ToString()), ""));
             }
 
@@ -3275,7 +3275,7 @@ namespace Pruefsystem
                 pruefindex++;
 
                 byte[] daten = new byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x48, 0x0, ref daten);
+                gerate.dev_IOlink.ReadDeviceData(0x48, 0x0, out daten);
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, Convert.ToDouble(daten[0].ToString()), ""));
 
                 prf_allg.pruefung_reset();

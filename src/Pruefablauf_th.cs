@@ -1,4 +1,4 @@
-using Pruefsystem.Editoren.artikel;
+using static Pruefsystem.Editoren.artikel;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -707,7 +707,7 @@ namespace Pruefsystem
                 Hauptfenster.add_debug_log("Speichern");
                 // Waits the configured tmin of this check index before the store command, so that
                 // both writes have been taken over.
-                Thread.Sleep(prf_allg.get_toleranz(pruefindex).tmin);
+                Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
                 byte[] daten_0x61 = new byte[1] { 0xa5 };
                 gerate.dev_IOlink.WriteDeviceData(0x61, 0, daten_0x61);
                 Hauptfenster.add_debug_log("Neustarten.....");
@@ -853,7 +853,7 @@ namespace Pruefsystem
             byte[] data = null;
             byte[] data_out = new byte[0];
             Hauptfenster.add_debug_log("Lese Prozessdaten");
-            gerate.dev_IOlink.ProcessData(data, ref data_out);
+            gerate.dev_IOlink.ProcessData(data, out data_out);
             int wert = IntFromArray(data_out);
             return wert;
         }
@@ -863,7 +863,7 @@ namespace Pruefsystem
             byte[] data = null;
             byte[] data_out = new byte[0];
             Hauptfenster.add_debug_log("Lese Prozessdaten");
-            gerate.dev_IOlink.ProcessData(data, ref data_out);
+            gerate.dev_IOlink.ProcessData(data, out data_out);
             int wert = IntFromArray(data_out);
             // The process value is in tenths of a degree. Example: a count of 235 is 23.5 °C, and
             // -200 is -20.0 °C.
@@ -954,7 +954,7 @@ namespace Pruefsystem
             //Schalten Sie den Kanal ein
             gerate.dev_netzteil.PowerOn(1);
             Hauptfenster.add_debug_log("Schalte Netzteil Kanal 0 ein");
-            System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).tmin);
+            System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
             try
             {
                 double stromaufnahme_gemessen = 0;
@@ -1012,7 +1012,7 @@ namespace Pruefsystem
             //Schalten Sie den Kanal ein
             gerate.dev_netzteil.PowerOn(1);
             Hauptfenster.add_debug_log("Schalte Netzteil Kanal 0 ein");
-            System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).tmin);
+            System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
             //Lesen der EIngefolgter Strom, nach entsprechender Zeit:
             try
             {
@@ -1060,7 +1060,7 @@ namespace Pruefsystem
             //Schalten Sie den Kanal ein
             gerate.dev_netzteil.PowerOn(1);
             Hauptfenster.add_debug_log("Schalte Netzteil Kanal 0 ein");
-            System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).tmin);
+            System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
             try
             {
                 double stromaufnahme_gemessen = 0;
@@ -1123,7 +1123,7 @@ namespace Pruefsystem
             System.Threading.Thread.Sleep(1000);
             try
             {
-                bool open = prf_allg.factorymode_open(prf_allg.get_toleranz(6).tmin);
+                bool open = prf_allg.factorymode_open(prf_allg.get_toleranz(6).Item4);
                 return prf_allg.add_pruefergebnis(pruefindex, open, "");
             }
             catch (Exception e)
@@ -1197,7 +1197,7 @@ namespace Pruefsystem
                 byte[] data_0x6a_leds_aus = new byte[1] { 0x04 };
                 Hauptfenster.add_debug_log("dev_IOlink.WriteDeviceData: 0x6A, 0, 0x04");
             prf_allg.write_io_link(0x6a, 0, data_0x6a_leds_aus);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(7).tmin);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(7).Item4);
                 System.Threading.Thread.Sleep(100);
                 Hauptfenster.add_debug_log("LED Auswertung AUS");
                 // FT and HFT each select their own camera profile. If both are set, both run, and
@@ -1232,7 +1232,7 @@ namespace Pruefsystem
                 byte[] data_0x6a_leds_V24_Gruen = new byte[1] { 0x01 };
                 Hauptfenster.add_debug_log("dev_IOlink.WriteDeviceData: 0x6A, 0, 0x01");
                 prf_allg.write_io_link(0x6a, 0, data_0x6a_leds_V24_Gruen);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(8).tmin);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(8).Item4);
                 System.Threading.Thread.Sleep(100);
                 Hauptfenster.add_debug_log("LED Auswertung V24 Gruen");
                 if (Hauptfenster.FT)
@@ -1264,7 +1264,7 @@ namespace Pruefsystem
                 Hauptfenster.add_debug_log("dev_IOlink.WriteDeviceData: 0x6A, 0, 0x02");
                 byte[] data_0x6a_leds_V24_Rot = new byte[1] { 0x02 };
                 prf_allg.write_io_link(0x6a, 0, data_0x6a_leds_V24_Rot);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(9).tmin);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(9).Item4);
                 System.Threading.Thread.Sleep(100);
                 Hauptfenster.add_debug_log("LED Auswertung V24 ROT");
                 if (Hauptfenster.FT)
@@ -1296,7 +1296,7 @@ namespace Pruefsystem
                 Hauptfenster.add_debug_log("dev_IOlink.WriteDeviceData: 0x6A, 0, 0x03");
                 byte[] data_0x6a_leds_V26_Gruen = new byte[1] { 0x03 };
                 prf_allg.write_io_link(0x6a, 0, data_0x6a_leds_V26_Gruen);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(10).tmin);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(10).Item4);
                 System.Threading.Thread.Sleep(100);
                 Hauptfenster.add_debug_log("LED Auswertung V26 Gruen");
                 if (Hauptfenster.FT)
@@ -1327,7 +1327,7 @@ namespace Pruefsystem
 
                 prf_allg.write_io_link(0x6a, 0, data_0x6a_leds_1_3);
 
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(11).tmin);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(11).Item4);
                 prf_allg.add_pruefergebnis(11, 1, "");
                 Hauptfenster.add_debug_log("LED Auswertung Fertig");
                 if (Hauptfenster.ignore_error == false) return (pruefer_ergebnis_7 & pruefer_ergebnis_8 & pruefer_ergebnis_9 & pruefer_ergebnis_10);
@@ -1468,7 +1468,7 @@ namespace Pruefsystem
             Hauptfenster.add_debug_log("Schalte Netzteil Kanal 0 ein");
             try
             {
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(6).tmin);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(6).Item4);
                 prf_allg.factorymode_close();
                 bool verriegelt = prf_allg.istEntriegelt();
                 return prf_allg.add_pruefergebnis(pruefindex, !verriegelt, "");
@@ -1776,8 +1776,8 @@ namespace Pruefsystem
                 List<bool> erg = new List<bool>();
                 pruefindex = 3;
                 prf_allg.set_relais_2_4(true);
-                Hauptfenster.add_debug_log("Warten " + prf_allg.get_toleranz(pruefindex).tmin);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).tmin);
+                Hauptfenster.add_debug_log("Warten " + prf_allg.get_toleranz(pruefindex).Item4);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
                 Messwert = read_prozessdaten_value_in_Celius();
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, Messwert, "°C"));
                 pruefindex++;
@@ -1797,8 +1797,8 @@ namespace Pruefsystem
                 Hauptfenster.add_debug_log("Umschalten auf externe Vergleichsstelle");
                 byte[] data_0x47_external = new byte[1] { 0x02 };
             prf_allg.write_io_link(0x47, 0, data_0x47_external);
-                Hauptfenster.add_debug_log("Warten " + prf_allg.get_toleranz(pruefindex).tmin);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).tmin);
+                Hauptfenster.add_debug_log("Warten " + prf_allg.get_toleranz(pruefindex).Item4);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
                 Messwert = read_prozessdaten_value_in_Celius();
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, Messwert, "°C"));
                 // set_speise_ohm(false) also releases all three resistance relays. The extra 120 Ω
@@ -1818,8 +1818,8 @@ namespace Pruefsystem
                 gerate.dev_kalibrator.setSpannungAusgang(prf_allg.get_paramter(38) / 1000);
                 gerate.dev_kalibrator.setOutputEnable();
 
-                Hauptfenster.add_debug_log("Warten " + prf_allg.get_toleranz(pruefindex).tmin);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).tmin);
+                Hauptfenster.add_debug_log("Warten " + prf_allg.get_toleranz(pruefindex).Item4);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
 
                 Messwert = read_prozessdaten_value_in_Celius();
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, Messwert, "°C"));
@@ -1952,8 +1952,8 @@ namespace Pruefsystem
                 spannung = prf_allg.get_paramter(39);
                 Hauptfenster.add_debug_log("Setze Spannung auf :  " + spannung);
                 set_spannung_dual(spannung);
-                Hauptfenster.add_debug_log("Warten " + prf_allg.get_toleranz(pruefindex).tmin);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).tmin);
+                Hauptfenster.add_debug_log("Warten " + prf_allg.get_toleranz(pruefindex).Item4);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
                 byte[] data_0x45_in_1 = new byte[2];
                 gerate.dev_IOlink.ReadDeviceData(0x45, 0, out data_0x45_in_1);
                 Hauptfenster.add_debug_log("Lese Daten von 0x45:  " + BitConverter.ToString(data_0x45_in_1, 0));
@@ -1967,8 +1967,8 @@ namespace Pruefsystem
                 spannung = prf_allg.get_paramter(40);
                 Hauptfenster.add_debug_log("Setze Spannung auf :  " + spannung);
                 set_spannung_dual(spannung);
-                Hauptfenster.add_debug_log("Warten " + prf_allg.get_toleranz(pruefindex).tmin);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).tmin);
+                Hauptfenster.add_debug_log("Warten " + prf_allg.get_toleranz(pruefindex).Item4);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
                 byte[] data_0x45_in_2 = new byte[2];
                 gerate.dev_IOlink.ReadDeviceData(0x45, 0, out data_0x45_in_2);
                 Hauptfenster.add_debug_log("Lese Daten von 0x45:  " + BitConverter.ToString(data_0x45_in_2, 0));
@@ -1982,8 +1982,8 @@ namespace Pruefsystem
                 spannung = prf_allg.get_paramter(41);
                 Hauptfenster.add_debug_log("Setze Spannung auf :  " + spannung);
                 set_spannung_dual(spannung);
-                Hauptfenster.add_debug_log("Warten " + prf_allg.get_toleranz(pruefindex).tmin);
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).tmin);
+                Hauptfenster.add_debug_log("Warten " + prf_allg.get_toleranz(pruefindex).Item4);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
                 byte[] data_0x45_ue = new byte[2];
                 gerate.dev_IOlink.ReadDeviceData(0x45, 0, out data_0x45_ue);
                 Hauptfenster.add_debug_log("Lese Daten von 0x45:  " + BitConverter.ToString(data_0x45_ue, 0));
@@ -1998,10 +1998,10 @@ namespace Pruefsystem
                 spannung = prf_allg.get_paramter(42);
                 Hauptfenster.add_debug_log("Setze Spannung auf :  " + spannung);
                 set_spannung_dual(spannung);
-                Hauptfenster.add_debug_log("Warten " + prf_allg.get_toleranz(pruefindex).tmin);
+                Hauptfenster.add_debug_log("Warten " + prf_allg.get_toleranz(pruefindex).Item4);
                 // This step waits through prf_allg.warten instead of Thread.Sleep. The wait time
                 // is still tmin of this index.
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin);
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4);
                 byte[] data_0x45_in_3 = new byte[2];
                 gerate.dev_IOlink.ReadDeviceData(0x45, 0, out data_0x45_in_3);
                 Hauptfenster.add_debug_log("Lese Daten von 0x45:  " + BitConverter.ToString(data_0x45_in_3, 0));
@@ -2105,7 +2105,7 @@ namespace Pruefsystem
                 bool pruefer_ergebnis_18;
                 bool pruefer_ergebnis_19;
                 pruefer_ergebnis_18 = false;
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).tmin);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
                 System.Threading.Thread.Sleep(100);
                 Hauptfenster.add_debug_log("LED Auswertung Bootloader Gruen LED2");
                 if (gerate.dev_led_eye.eyeVision_pruefung_xml(Hauptfenster.config_dir + "Led_bootloader_Gruen2_hft.xml") == false)
@@ -2142,7 +2142,7 @@ namespace Pruefsystem
                 gerate.dev_matrix.Set_Corsspoint(2, "MO_IN_P1", summer);
                 pruefindex++;
                 pruefer_ergebnis_19 = false;
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).tmin);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
                 System.Threading.Thread.Sleep(100);
                 Hauptfenster.add_debug_log("LED Auswertung Bootloader Gruen LED1");
                 if (gerate.dev_led_eye.eyeVision_pruefung_xml(Hauptfenster.config_dir + "Led_bootloader_Gruen1_hft.xml") == false)
@@ -2227,11 +2227,11 @@ namespace Pruefsystem
 
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, true, ""));
                 pruefindex++;
-                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).tmin);
+                System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
                 // Factory mode must be open before the device type and the calibration words can
                 // be written. The result records the unlocked state read back, not the return
                 // value.
-                bool factorymode = prf_allg.factorymode_open(prf_allg.get_toleranz(pruefindex).tmin);
+                bool factorymode = prf_allg.factorymode_open(prf_allg.get_toleranz(pruefindex).Item4);
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, prf_allg.istEntriegelt(), ""));
                 prf_allg.wait_IO_Link_ready(3000);
 
@@ -2259,7 +2259,7 @@ namespace Pruefsystem
                 byte[] daten_device_type = new byte[] { 0x0E };
                 // Switches the measuring mode to type E. For this step, the recorded value is
                 // whatever switch_mode returns.
-                double solla1 = prf_allg.switch_mode(daten_device_type, prf_allg.get_toleranz(pruefindex).tmin, 3);
+                double solla1 = prf_allg.switch_mode(daten_device_type, prf_allg.get_toleranz(pruefindex).Item4, 3);
 
 
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, solla1, ""));
@@ -2280,7 +2280,7 @@ namespace Pruefsystem
                 // point.
                 gerate.dev_kalibrator.setOutputEnable();
                 pruefindex++;
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, "");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, "");
                 Hauptfenster.add_debug_log("Messwert ");
                 // The sample count and spacing come from parameters 93 and 94. A count of 0 makes
                 // the averaging throw.
@@ -2302,7 +2302,7 @@ namespace Pruefsystem
                 }
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, true, ""));
                 pruefindex++;
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, "");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, "");
  
                 Hauptfenster.add_debug_log("Messwert 2 ");
                 raw_value2 = read_aux_adc_raw_value_MW(Convert.ToInt32(prf_allg.get_paramter(93)), Convert.ToInt32(prf_allg.get_paramter(94)));
@@ -2369,7 +2369,7 @@ namespace Pruefsystem
                 set_speise_spannung(true, true);
                 gerate.dev_kalibrator.setOutputEnable();
                 pruefindex++;
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, "");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, "");
                 Hauptfenster.add_debug_log("Messwert ");
                 raw_value1 = read_main_adc_raw_value();
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, true, ""));
@@ -2381,7 +2381,7 @@ namespace Pruefsystem
                 set_speise_spannung(true, false);
                 gerate.dev_kalibrator.setOutputEnable();
                 pruefindex++;
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, "");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, "");
  
                 Hauptfenster.add_debug_log("Messwert ");
                 raw_value2 = read_main_adc_raw_value();
@@ -2423,12 +2423,12 @@ namespace Pruefsystem
                 pruefindex++;
                 Hauptfenster.add_debug_log("Write DeviceTyp Typ R");
                 byte[] data_device_typeR = new byte[] { 0x0F };
-                double solla1R = prf_allg.switch_mode(data_device_typeR, prf_allg.get_toleranz(pruefindex).tmin, 3);
+                double solla1R = prf_allg.switch_mode(data_device_typeR, prf_allg.get_toleranz(pruefindex).Item4, 3);
 
 
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, solla1R, ""));
                 pruefindex++;
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, "");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, "");
  
                 Hauptfenster.add_debug_log("Messwert ");
                 raw_value1 = read_main_adc_raw_value();
@@ -2441,7 +2441,7 @@ namespace Pruefsystem
                 set_speise_spannung(true, false);
                 gerate.dev_kalibrator.setOutputEnable();
                 pruefindex++;
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, "");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, "");
  
                 Hauptfenster.add_debug_log("Messwert ");
                 raw_value2 = read_main_adc_raw_value();
@@ -2489,7 +2489,7 @@ namespace Pruefsystem
                 // this saving to EEPROM. A reset during the wait can lose the new values.
                 meins = prf_allg.write_io_link(0x61, 0, data_0x61);
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, meins, ""));
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, " bis Speicherung durchgeführt ist.");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, " bis Speicherung durchgeführt ist.");
 
                 prf_allg.pruefung_reset();
                 for (int i = 0; i < erg.Count; i++) if (erg[i] == false) return false;
@@ -2626,7 +2626,7 @@ namespace Pruefsystem
                     prf_allg.set_relais_100Ohm(true);
                 }
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, true, ""));
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, "");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, "");
                 pruefindex++;
                 Hauptfenster.add_debug_log("Umschalten auf externe Vergleichsstelle");
                 byte[] data_type_PT1000_e = new byte[] { 0x02 };
@@ -2635,7 +2635,7 @@ namespace Pruefsystem
                 gerate.dev_IOlink.ReadDeviceData(0x47, 0, out data_status_of_asic);
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, Convert.ToDouble(data_status_of_asic[0].ToString()), ""));
                 pruefindex++;
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, " bis Messung startet.");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, " bis Messung startet.");
                 Messwert = read_prozessdaten_value_in_Celius();
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, Messwert, "°C"));
                 pruefindex++;
@@ -2660,9 +2660,9 @@ namespace Pruefsystem
                     prf_allg.set_relais_120Ohm(true);
                 }
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, true, ""));
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, "");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, "");
                 pruefindex++;
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, " bis Messung startet.");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, " bis Messung startet.");
                 Messwert = read_prozessdaten_value_in_Celius();
                 List<double> zeitpunkt = new List<double>();
                 // Reads 100 values 100 ms apart, about 10 s in total. Only the last value is
@@ -2691,7 +2691,7 @@ namespace Pruefsystem
                 gerate.dev_IOlink.ReadDeviceData(0x47, 0, out data_status_of_asic1);
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, Convert.ToDouble(data_status_of_asic1[0].ToString()), ""));
                 pruefindex++;
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, " bis Messung startet.");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, " bis Messung startet.");
                 Messwert = read_prozessdaten_value_in_Celius();
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, Messwert, "°C"));
                 pruefindex++;
@@ -2710,16 +2710,16 @@ namespace Pruefsystem
                 gerate.dev_kalibrator.setSpannungAusgang(prf_allg.get_paramter(53) / -1000);
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, true, ""));
                 gerate.dev_kalibrator.setOutputEnable();
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, "");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, "");
                 pruefindex++;
                 Hauptfenster.add_debug_log("Umschalten auf Type E");
                 byte[] data_device_type = new byte[] { 0x0E };
                 // The mode switch happens while the voltage is already applied, and the first
                 // reading follows after the next wait.
-                double a1a1 = prf_allg.switch_mode(data_device_type, prf_allg.get_toleranz(pruefindex).tmin, 3);
+                double a1a1 = prf_allg.switch_mode(data_device_type, prf_allg.get_toleranz(pruefindex).Item4, 3);
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, a1a1, ""));
                 pruefindex++;
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, " bis Messung startet.");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, " bis Messung startet.");
                 Messwert = read_prozessdaten_value_in_Celius();
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, Messwert, "°C"));
                 set_speise_spannung(false,false);
@@ -2730,9 +2730,9 @@ namespace Pruefsystem
                 gerate.dev_kalibrator.setSpannungAusgang(prf_allg.get_paramter(54) / 1000);
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, true, ""));
                 gerate.dev_kalibrator.setOutputEnable();
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, "");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, "");
                 pruefindex++;
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, " bis Messung startet.");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, " bis Messung startet.");
                 Messwert = read_prozessdaten_value_in_Celius();
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, Messwert, "°C"));
                 set_speise_spannung(false, false);
@@ -2743,17 +2743,17 @@ namespace Pruefsystem
                 gerate.dev_kalibrator.setSpannungAusgang(prf_allg.get_paramter(55) / -1000);
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, true, ""));
                 gerate.dev_kalibrator.setOutputEnable();
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, "");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, "");
                 pruefindex++;
                 Hauptfenster.add_debug_log("Umschalten auf Type R");
                 byte[] data_device_typ = new byte[] { 0x0F };
-                double a1a1R = prf_allg.switch_mode(data_device_typ, prf_allg.get_toleranz(pruefindex).tmin, 3);
+                double a1a1R = prf_allg.switch_mode(data_device_typ, prf_allg.get_toleranz(pruefindex).Item4, 3);
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, a1a1R, ""));
                 // Type R is also written to 0x44 directly. After the reset below, 0x44 is read
                 // back, so this step must pass for that check to see 0x0F.
                 prf_allg.write_io_link(0x44, 0, data_device_typ);
                 pruefindex++;
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, " bis Messung startet.");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, " bis Messung startet.");
                 Messwert = read_prozessdaten_value_in_Celius();
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, Messwert, "°C"));
                 set_speise_spannung(false, false);
@@ -2764,9 +2764,9 @@ namespace Pruefsystem
                 gerate.dev_kalibrator.setSpannungAusgang(prf_allg.get_paramter(56) / 1000);
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, true, ""));
                 gerate.dev_kalibrator.setOutputEnable();
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, "");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, "");
                 pruefindex++;
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, " bis Messung startet.");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, " bis Messung startet.");
                 Messwert = read_prozessdaten_value_in_Celius();
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, Messwert, "°C"));
                 set_speise_spannung(false, false);
@@ -2779,7 +2779,7 @@ namespace Pruefsystem
                 prf_allg.reset_device(false, false, true, 2, -1);
                 prf_allg.wait_IO_Link_ready(3000);
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, true, ""));
-                prf_allg.warten(prf_allg.get_toleranz(pruefindex).tmin, " Warten bis bereit.");
+                prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, " Warten bis bereit.");
                 pruefindex++;
                 byte[] data_device_type_read = new byte[2];
                 gerate.dev_IOlink.ReadDeviceData(0x44, 0, out data_device_type_read);

@@ -11,7 +11,7 @@ namespace Pruefsystem
         /// <summary>
         /// Initialisiert IOLink
         /// </summary>
-        public void Init(cls_IOLink iolink)
+        public void Init(ref cls_IOLink iolink)
         {
             if (iolink != null)
                 throw new Exception("Init für IOLinkDevice wurde bereits ausgeführt.");
@@ -22,7 +22,7 @@ namespace Pruefsystem
         /// <summary>
         /// Deinitialisiert IOLink
         /// </summary>
-        public void Uninit(cls_IOLink iolink)
+        public void Uninit(ref cls_IOLink iolink)
         {
             if (iolink == null)
                 throw new Exception("IOLinkDevice ist nicht Initialisiert.");
@@ -86,13 +86,13 @@ namespace Pruefsystem
             byte[] pid = null;
             byte[] snr = null;
             iolink.ReadDeviceData(0x13, 0x00, ref pid);
-            if(hauptfenster!=null) hauptfenster.add_debug_log("setFactoryMode() Read 0x13: "+Encoding.Default.GetString(pid).ToString());
             iolink.ReadDeviceData(0x15, 0x00, ref snr);
-            if (hauptfenster != null) hauptfenster.add_debug_log("setFactoryMode() Read 0x15: " + Encoding.Default.GetString(snr).ToString());
             if (pid == null || snr == null)
             {
                 throw new Exception("Ungültige Antwort von IOLink Gerät beim setzen des Factory Modes.");
             }
+            if(hauptfenster!=null) hauptfenster.add_debug_log("setFactoryMode() Read 0x13: "+Encoding.Default.GetString(pid).ToString());
+            if (hauptfenster != null) hauptfenster.add_debug_log("setFactoryMode() Read 0x15: " + Encoding.Default.GetString(snr).ToString());
 
             // Each read value gets one extra zero byte as a terminator before conversion to
             // characters, e.g. a 10-byte serial becomes 11 bytes.

@@ -76,6 +76,8 @@ namespace Pruefsystem
 
             artikel_liste = new artikel(this);
             cmb_artikel.Items.AddRange(artikel_liste.get_artikelnummern());
+            gerate = geraete_anlegen();
+            aktu_geraete_status(true);
         }
 
         string einstellung(string name, string vorgabe)
@@ -168,6 +170,52 @@ namespace Pruefsystem
             else liste.Tag = e.Column;
             liste.ListViewItemSorter = new ColumnSorter(e.Column, richtung);
             liste.Sort();
+        }
+
+        /// <summary>The devices of the cabinet; the LED camera is the one of the cabinet type.</summary>
+        public str_geraete_schrank gerate;
+
+        str_geraete_schrank geraete_anlegen()
+        {
+            str_geraete_schrank g = new str_geraete_schrank();
+            g.dev_netzteil = new Geraete.Global.gbl_steuer_netzteil();
+            g.dev_matrix = new Geraete.Global.gbl_steuer_matrix();
+            g.dev_multimerter = new Geraete.Global.gbl_steuer_multimeter_raw();
+            g.dev_kalibrator = new Geraete.Global.gbl_steuer_kalibrator();
+            g.dev_IOlink = new Geraete.Geräteklassen.io_link_master_ifm();
+            if (Schrank_valdalio_analog) g.dev_led_eye = new EyeVisionDLL.eyeVisionDLL();
+            if (Schrank_shsw) g.dev_led_shsw = new Geraete.Geräteklassen.shsw_kamera();
+            return g;
+        }
+
+        /// <summary>True when every device of the cabinet is there and answers; with anzeigen also shown in lbl_geraete.</summary>
+        public bool aktu_geraete_status(bool anzeigen)
+        {
+            bool bereit;
+            string text;
+            try
+            {
+                gerate.dev_IOlink.Connect();
+                bereit = gerate.dev_netzteil != null && gerate.dev_multimerter != null && gerate.dev_kalibrator != null
+                    && gerate.dev_matrix.ident() != ""
+                    && (!Schrank_valdalio_analog || gerate.dev_led_eye.eyeVision_connect())
+                    && (!Schrank_shsw || gerate.dev_led_shsw.vers != "");
+                text = (bereit ? "Geräte bereit: " : "Geräte nicht bereit: ") + "Netzteil, Multimeter, Kalibrator, " + gerate.dev_matrix.ident()
+                    + ", IO-Link-Master" + (Schrank_valdalio_analog ? ", EyeVision" : "") + (Schrank_shsw ? ", " + gerate.dev_led_shsw.vers : "");
+            }
+            catch (Exception ex)
+            {
+                bereit = false;
+                text = "Geräte nicht bereit: " + ex.Message;
+            }
+            add_debug_log(text);
+            if (anzeigen)
+            {
+                MethodInvoker zeigen = delegate () { lbl_geraete.Text = text; };
+                if (lbl_geraete.InvokeRequired) lbl_geraete.BeginInvoke(zeigen);
+                else zeigen();
+            }
+            return bereit;
         }
     }
 }

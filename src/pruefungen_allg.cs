@@ -7,10 +7,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Data.SqlClient;
 using ME.Test.IO_Link_Adapter;
-using ME.Test.EyeVision;
-using DataMatrix.net;
 using Npgsql;
-using MySql.Data.MySqlClient;
 using System.Text;
 
 
