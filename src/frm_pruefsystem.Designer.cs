@@ -175,6 +175,7 @@ namespace Pruefsystem
             this.btn_start.Name = "btn_start";
             this.btn_start.Size = new System.Drawing.Size(110, 48);
             this.btn_start.Text = "Start";
+            this.btn_start.Click += new System.EventHandler(this.btn_start_Click);
             //
             // lbl_ergebnis
             //

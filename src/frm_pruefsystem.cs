@@ -1,8 +1,10 @@
 using System;
 using System.Configuration;
+using System.Drawing;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Pruefsystem.Editoren;
 
@@ -170,6 +172,96 @@ namespace Pruefsystem
             else liste.Tag = e.Column;
             liste.ListViewItemSorter = new ColumnSorter(e.Column, richtung);
             liste.Sort();
+        }
+
+        /// <summary>
+        /// Start button: takes the serial and the article and runs the test on a worker thread, so
+        /// the window keeps pumping the list updates that the sequences send through Invoke.
+        /// </summary>
+        void btn_start_Click(object sender, EventArgs e)
+        {
+            if (cmb_artikel.SelectedItem == null)
+            {
+                MessageBox.Show("Bitte zuerst einen Artikel wählen.", "Prüfung", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            if (modul_typ < 12 || modul_typ > 21)
+            {
+                MessageBox.Show("Für den Modultyp " + ((gl.enum_dev_type)modul_typ).ToString() + " gibt es keinen Prüfablauf.", "Prüfung", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            modul_Serial = txt_serial.Text;
+            modul_ME_Serial = txt_serial.Text;
+            btn_start.Enabled = false;
+            lbl_ergebnis.Text = "Prüfung läuft";
+            lbl_ergebnis.BackColor = SystemColors.Control;
+            lst_ok_nio.Items.Clear();
+            lst_gruppe.ListViewItemSorter = null;
+            lst_pruefung.ListViewItemSorter = null;
+            Thread pruefung = new Thread(() => pruefung_ausfuehren());
+            pruefung.IsBackground = true;
+            pruefung.Start();
+        }
+
+        /// <summary>
+        /// One test run on the calling (worker) thread: the groups of the article's sequence in
+        /// order, stopping at the first that fails; then the verdict and the results into the
+        /// database. GUT when every group passed and no step failed.
+        /// </summary>
+        public bool pruefung_ausfuehren()
+        {
+            DateTime startzeit = DateTime.Now;
+            bool gut;
+            re_abgleich = false;
+            try
+            {
+                pruefungen_allg prf_allg = new pruefungen_allg(this, lst_gruppe, lst_pruefung, gerate, praefix, artikel_gewaehlt);
+                gut = pruefgruppen_ausfuehren(prf_allg);
+            }
+            catch (Exception ex)
+            {
+                add_debug_log("Prüfung abgebrochen: " + ex.Message);
+                gut = false;
+            }
+            Invoke(new MethodInvoker(delegate ()
+            {
+                gut = gut && !lst_ok_nio.Items.Contains("0");
+                lbl_ergebnis.Text = gut ? "GUT" : "SCHLECHT";
+                lbl_ergebnis.BackColor = gut ? Color.YellowGreen : Color.Red;
+                btn_start.Enabled = true;
+            }));
+            add_debug_log("Prüfung beendet: " + (gut ? "GUT" : "SCHLECHT"));
+            return gut;
+        }
+
+        bool pruefgruppen_ausfuehren(pruefungen_allg prf_allg)
+        {
+            if (modul_typ >= 12 && modul_typ <= 17)
+            {
+                Pruefablauf_SW_in_out sw = new Pruefablauf_SW_in_out(this, prf_allg, gerate, artikel_gewaehlt);
+                bool ausgang = modul_typ == 12 || modul_typ == 15;
+                return sw.pruefgruppe_Versorgung() && sw.pruefgruppe_Sensor() && sw.pruefgruppe_modul_diag() && sw.pruefgruppe_LED()
+                    && (ausgang ? sw.pruefgruppe_Ableich_Aout_V(false) && sw.pruefgruppe_Ableich_Aout_I(false)
+                                : sw.pruefgruppe_Messwiderstand_Termperatur(false) && sw.pruefgruppe_Ableich_AIn_V(false) && sw.pruefgruppe_Ableich_AIn_I(false))
+                    && sw.pruefgruppe_Preagung("Prägung", false)
+                    && (modul_typ > 14 || sw.pruefgruppe_Ueberprüfung_nach_preagung(false))
+                    && sw.pruefgruppe_data_ohne_factory_mode(false) && sw.pruefgruppe_modul_reset();
+            }
+            if (modul_typ == 18 || modul_typ == 19)
+            {
+                Pruefablauf_rdt rtd = new Pruefablauf_rdt(this, prf_allg, gerate, artikel_gewaehlt);
+                return rtd.pruefgruppe_Versorgung() && rtd.pruefgruppe_modul_diag() && rtd.pruefgruppe_Preagung("Prägung", false)
+                    && rtd.pruefgruppe_Temperatur("Temperatur", false) && rtd.pruefgruppe_LED()
+                    && rtd.pruefgruppe_Spannungsüberwachung("Spannungsüberwachung", false) && rtd.pruefgruppe_Bootloader("Bootloader", false)
+                    && rtd.pruefgruppe_Kalibrierung("Kalibrierung", false) && rtd.pruefgruppe_Check_Kalibrierung("Check Kalibrierung", false)
+                    && rtd.pruefgruppe_data_ohne_factory_mode(false) && rtd.pruefgruppe_modul_reset();
+            }
+            Pruefablauf_th th = new Pruefablauf_th(this, prf_allg, gerate, artikel_gewaehlt);
+            return th.pruefgruppe_Versorgung() && th.pruefgruppe_modul_diag() && th.pruefgruppe_Preagung("Prägung", false)
+                && th.pruefgruppe_Temperatur("Temperatur", false) && th.pruefgruppe_LED()
+                && th.pruefgruppe_Spannungsüberwachung("Spannungsüberwachung", false) && th.pruefgruppe_Bootloader("Bootloader", false)
+                && th.pruefgruppe_Kalibrierung("Kalibrierung", false) && th.pruefgruppe_Check_Kalibrierung("Check Kalibrierung", false)
+                && th.pruefgruppe_data_ohne_factory_mode(false) && th.pruefgruppe_modul_reset();
         }
 
         /// <summary>The devices of the cabinet; the LED camera is the one of the cabinet type.</summary>

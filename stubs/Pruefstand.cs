@@ -87,8 +87,19 @@ namespace Pruefsystem
         /// <summary>Called by the supply after every change: a power-on restarts the module.</summary>
         public static void Netzteil_geaendert()
         {
-            if (Versorgt && !war_versorgt) Neustart();
+            if (Versorgt && !war_versorgt)
+            {
+                Modul_des_Artikels();
+                Neustart();
+            }
             war_versorgt = Versorgt;
+        }
+
+        /// <summary>At power-on the operator has put a module of the article chosen in the main window into the adapter.</summary>
+        static void Modul_des_Artikels()
+        {
+            foreach (frm_pruefsystem fenster in System.Windows.Forms.Application.OpenForms.OfType<frm_pruefsystem>().ToList())
+                if (fenster.modul_typ != Modul_typ) Modul_einsetzen(fenster.modul_typ);
         }
 
         /// <summary>Power-on and the resets 0x02 = 0x80/0x82: the snapshot comes back, locked, raw format 0x94 forgotten.</summary>
