@@ -107,6 +107,64 @@ namespace Pruefsystem
             lst_log.TopIndex = lst_log.Items.Count - 1;
         }
 
+        // Ergebnis-Datenbank (PostgreSQL), Verbindung aus App.config
+        public string db_server = ConfigurationManager.AppSettings["DB_Server"];
+        string db_user = ConfigurationManager.AppSettings["DB_User"];
+        string db_passwort = ConfigurationManager.AppSettings["DB_Passwort"];
+        string db_name = ConfigurationManager.AppSettings["DB_Name"];
+
+        /// <summary>
+        /// Stores the finished run: one produkt row and one ergebnis row per line of lst_pruefung
+        /// (green = passed). Called at the end of every run, also from the worker thread. A
+        /// database that can't be reached is shown in the log and in lbl_geraete; the result on
+        /// screen stays.
+        /// </summary>
+        public void ergebnis_speichern(bool gut, DateTime startzeit)
+        {
+            string serial = "", auftrag = "", verlauf = "";
+            string[][] zeilen = null;
+            im_fenster(delegate ()
+            {
+                serial = txt_serial.Text;
+                auftrag = txt_auftrag.Text;
+                foreach (object nio in lst_ok_nio.Items) verlauf += nio;
+                zeilen = new string[lst_pruefung.Items.Count][];
+                for (int i = 0; i < zeilen.Length; i++)
+                {
+                    ListViewItem item = lst_pruefung.Items[i];
+                    zeilen[i] = new string[] { item.Text, item.SubItems[1].Text, item.SubItems[2].Text, item.SubItems[3].Text,
+                                               (item.BackColor == System.Drawing.Color.YellowGreen).ToString() };
+                }
+            });
+
+            string meldung;
+            try
+            {
+                Global.datenbank db = new Global.datenbank(db_server, db_user, db_passwort, db_name, config_dir);
+                db.create_schemata();
+                db.connect_to_DB();
+                db.create_produkttable();
+                db.create_ergebnis_table();
+                bool ok = db.add_product(gut, serial, auftrag, artikel_gewaehlt.artikelnummer ?? "", artikel_gewaehlt.modul_ProduktName ?? "",
+                                         zeilen.Length, (int)(DateTime.Now - startzeit).TotalSeconds, verlauf, version(),
+                                         modul_infos_HardwareRevision, modul_infos_FirmwareRevision, startzeit);
+                foreach (string[] z in zeilen) ok &= db.add_ergebnis(z[4] == "True", z[0], z[1], z[2], z[3]);
+                db.disconnect_to_DB();
+                meldung = ok ? "" : "Ergebnis nicht vollständig in der Datenbank gespeichert";
+            }
+            catch (Exception ex)
+            {
+                meldung = "Datenbank nicht erreichbar: " + ex.Message;
+            }
+            add_debug_log(meldung == "" ? "Ergebnis in der Datenbank gespeichert (" + zeilen.Length + " Zeilen)" : meldung);
+            if (meldung != "") im_fenster(delegate () { lbl_geraete.Text = meldung; });
+        }
+
+        void im_fenster(MethodInvoker aktion)
+        {
+            if (InvokeRequired) Invoke(aktion); else aktion();
+        }
+
         public string version()
         {
             return Application.ProductVersion;
