@@ -289,6 +289,7 @@ namespace Pruefsystem
                 btn_start.Enabled = true;
             }));
             add_debug_log("Prüfung beendet: " + (gut ? "GUT" : "SCHLECHT"));
+            ergebnis_speichern(gut, startzeit);
             return gut;
         }
 
