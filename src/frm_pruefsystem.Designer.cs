@@ -69,6 +69,7 @@ namespace Pruefsystem
             //
             this.TSM_allg_config.Name = "TSM_allg_config";
             this.TSM_allg_config.Text = "Allgemeine Konfiguration...";
+            this.TSM_allg_config.Click += new System.EventHandler(this.TSM_allg_config_Click);
             //
             // TSM_pruefkonstanten
             //

@@ -71,6 +71,7 @@ namespace Pruefsystem
             Schrank_shsw = einstellung("Schrank_shsw", "false").ToLower() == "true";
             _infos_Werk_MEProductionCode = einstellung("Werk_MEProductionCode", "");
             _infos_Halle_MEProductionCode = einstellung("Halle_MEProductionCode", "");
+            lade_config_shsw();
 
             Text = "Prüfsystem " + version();
 
@@ -83,12 +84,41 @@ namespace Pruefsystem
             return ConfigurationManager.AppSettings[name] ?? vorgabe;
         }
 
+        // Debug log also to a file (config.shsw lines 22/23)
+        bool debug_log_an = false;
+        string debug_log_pfad = "";
+
+        /// <summary>Takes the settings of the general dialog from config.shsw, by line as the dialog writes them.</summary>
+        void lade_config_shsw()
+        {
+            if (!File.Exists(config_dir + "config.shsw")) return;
+            string[] zeilen = File.ReadAllLines(config_dir + "config.shsw");
+            Func<int, string> wert = i => zeilen[i].Split(';')[1];
+            praefix = wert(2) == "true";
+            Schichtfuehrer_Passwort = new BIB_Schichtfuehrer.PasswordEncoder().DecryptWithByteArray(wert(9));
+            Schichtfuehrer_Log_pfad = wert(10);
+            Schichtfuehrer_sicherung_pfad = wert(13);
+            einheiten_komma_stellen = Convert.ToInt32(wert(17));
+            debug_log_an = wert(22) == "true";
+            debug_log_pfad = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, wert(23).Replace('\\', Path.DirectorySeparatorChar));
+            if (debug_log_an) Directory.CreateDirectory(debug_log_pfad);
+            use_relais_for_ohm = wert(48) == "true";
+            fix_lenght_modulinfos = wert(49) == "true";
+        }
+
+        void TSM_allg_config_Click(object sender, EventArgs e)
+        {
+            using (frm_edit_all_config dialog = new frm_edit_all_config(this)) dialog.ShowDialog();
+            lade_config_shsw();
+        }
+
         /// <summary>Safe from any thread: the line goes into the log list on the window.</summary>
         public void add_debug_log(string text)
         {
             string zeile = DateTime.Now.ToString("HH:mm:ss.fff") + " " + text.Replace("\t", " ").Replace("\r", "").Replace("\n", " ");
             lock (log_lock)
             {
+                if (debug_log_an) File.AppendAllText(Path.Combine(debug_log_pfad, "debug_log_" + DateTime.Now.ToString("yyyyMMdd") + ".txt"), zeile + Environment.NewLine);
                 if (lst_log.InvokeRequired)
                 {
                     if (lst_log.IsHandleCreated) lst_log.BeginInvoke(new MethodInvoker(delegate () { log_anzeigen(zeile); }));
