@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using Npgsql;
 using Xunit;
 
-// Windows made on two test threads at once crash libgdiplus under Mono, so the classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Pruefsystem.Tests
 {
     public class DatenbankTests
