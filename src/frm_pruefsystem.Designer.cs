@@ -74,11 +74,13 @@ namespace Pruefsystem
             //
             this.TSM_pruefkonstanten.Name = "TSM_pruefkonstanten";
             this.TSM_pruefkonstanten.Text = "Prüfparameter...";
+            this.TSM_pruefkonstanten.Click += new System.EventHandler(this.TSM_pruefkonstanten_Click);
             //
             // TSM_toleranzen
             //
             this.TSM_toleranzen.Name = "TSM_toleranzen";
             this.TSM_toleranzen.Text = "Toleranzen...";
+            this.TSM_toleranzen.Click += new System.EventHandler(this.TSM_toleranzen_Click);
             //
             // TSM_modus
             //

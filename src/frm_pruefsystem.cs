@@ -145,6 +145,16 @@ namespace Pruefsystem
             add_debug_log("Artikel gewählt: " + artikel_gewaehlt.artikelnummer + " Typ " + modul_typ.ToString() + (HFT ? " HFT" : " FT"));
         }
 
+        void TSM_pruefkonstanten_Click(object sender, EventArgs e)
+        {
+            using (Editorn.frm_edit_pruefkonstanten dialog = new Editorn.frm_edit_pruefkonstanten(this)) dialog.ShowDialog();
+        }
+
+        void TSM_toleranzen_Click(object sender, EventArgs e)
+        {
+            using (Editorn.frm_edit_toleranzen dialog = new Editorn.frm_edit_toleranzen(this, false)) dialog.ShowDialog();
+        }
+
         void TSM_hold_on_CheckedChanged(object sender, EventArgs e)
         {
             hold_on = TSM_hold_on.Checked;
