@@ -169,15 +169,15 @@ namespace Pruefsystem.Global
                     return;
                 }
                 label_nr.Text = pruefnr;
-                label_nr.Size = new System.Drawing.Size(70, 13);
+                label_nr.Size = new System.Drawing.Size(70, 16);
                 label_nr.Location = new System.Drawing.Point(0, 3);
                 lbl_beschreib.Text = beschreibung;
                 lbl_beschreib.TextAlign = ContentAlignment.MiddleLeft;
-                lbl_beschreib.Size = new System.Drawing.Size(600, 13);
+                lbl_beschreib.Size = new System.Drawing.Size(600, 16);
                 lbl_beschreib.Location = new System.Drawing.Point(75, 3);
                 lbl_parameter.Text = text_parameter;
                 lbl_parameter.TextAlign = ContentAlignment.MiddleLeft;
-                lbl_parameter.Size = new System.Drawing.Size(250, 13);
+                lbl_parameter.Size = new System.Drawing.Size(250, 16);
                 lbl_parameter.Location = new System.Drawing.Point(680, 3);
                 panel.Controls.Add(label_nr);
                 panel.Controls.Add(lbl_beschreib);
