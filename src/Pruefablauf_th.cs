@@ -2326,7 +2326,7 @@ namespace Pruefsystem
                 short OFFSETadj = 0;
                 // The set points 100 and 1300 must match the resistances applied above. Changing
                 // parameter 45 or 46 without changing these constants gives a wrong gain. The bool
-                // result is not checked; an out-of-range gain throws instead.
+                // result is not checked; an out-of-range gain leaves both words at 0.
                 berechnung_Ohm(100, 1300, raw_value1, raw_value2, 1, ref GAINadj, ref OFFSETadj);
                 Hauptfenster.add_debug_log("Ergbnis: Faktor GAINadj: " + GAINadj + " und OFFSETadj: " + OFFSETadj);
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, true, ""));
@@ -2520,20 +2520,19 @@ namespace Pruefsystem
             // This is a two-point line fit: the factor maps the measured span onto the span
             // between the set points. Example: set points 100 and 1300, measured 100.5 and 1301.7,
             // gives factor 1200 / 1201.2 ≈ 0.999. If both readings are equal, the divisor is zero
-            // and the factor becomes infinite, so the conversion below throws.
+            // and the factor becomes infinite, which the range check rejects.
             double adj_factor = (double)(Messpunkt2 - Messpunkt1) / (val1 - val);
             // The offset is what remains at the first set point after the factor is applied.
             // Example: 100 - 100.5 * 0.999 ≈ -0.40.
             double adj_offset = Messpunkt1 - val * adj_factor;
-            if (adj_factor >= 1.01 && adj_factor <= 0.99) return false;
+            if (adj_factor >= 1.01 || adj_factor <= 0.99) return false;
             else
             {
                 Hauptfenster.add_debug_log("berechnung: GAIN: " + adj_factor + " OFFSET: " + adj_offset);
                 // The gain is stored relative to 0.99, in steps of 1/3276800. A factor of 0.99
                 // gives 0, 1.0 gives 32768, and 0.999 gives about 29491. A factor of 1.01 or more,
-                // or below 0.99, is outside the UInt16 range, and Convert throws
-                // OverflowException. The caller catches that exception, and the whole calibration
-                // fails. Convert rounds to the nearest value; it does not truncate.
+                // or 0.99 or less, is rejected above and leaves both words unchanged. Convert
+                // rounds to the nearest value; it does not truncate.
                 GAINadj = Convert.ToUInt16((adj_factor - 0.99) * 100.0 * 32768);
                 // The offset is stored in thousandths, so it must lie within about ±32.767.
                 // Example: -0.40 becomes -400. A larger offset throws OverflowException.
@@ -2557,12 +2556,12 @@ namespace Pruefsystem
             Hauptfenster.add_debug_log("berechnung: Messpunkt1: " + Messpunkt1 + " Messwert1: " + val + " Messpunkt2: " + Messpunkt2 + " Messwert2: " + val1);
             double adj_factor = (double)(Messpunkt2 - Messpunkt1) / (val1 - val);
             double adj_offset = Messpunkt1 - val * adj_factor;
-            if (adj_factor >= 1.01 && adj_factor <= 0.99) return false;
+            if (adj_factor >= 1.01 || adj_factor <= 0.99) return false;
             else
             {
                 Hauptfenster.add_debug_log("berechnung: GAIN: " + adj_factor + " OFFSET: " + adj_offset);
-                // Same encoding as the resistance channel. The factor must be at least 0.99 and
-                // below about 1.01, or Convert throws.
+                // Same encoding as the resistance channel. The factor must be above 0.99 and
+                // below 1.01, or the words stay unchanged.
                 GAINadj = Convert.ToUInt16((adj_factor - 0.99) * 100.0 * 32768);
                 OFFSETadj = Convert.ToInt16(adj_offset * 1000.0);
                 Hauptfenster.add_debug_log("berechnung: GAINadj: " + GAINadj + " OFFSETadj: " + OFFSETadj);
