@@ -6,7 +6,8 @@ using System.Windows.Forms;
 using BIB_Schichtfuehrer;
 using Xunit;
 
-// Mono's WinForms (libgdiplus/pango) crashes when two test classes build forms on two threads at once.
+// Mono's WinForms (libgdiplus/pango) crashes when two test classes build forms on two threads at once,
+// and the run tests share the one simulated bench: no two test classes run at the same time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Pruefsystem.Tests
