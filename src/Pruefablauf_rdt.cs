@@ -1568,7 +1568,7 @@ namespace Pruefsystem
                 //auschalten
                 byte[] Datensatz_Kanal5 = new byte[1] { 0x00 };
                 String xml_ausw = "";
-                prf_allg.led_prüfung(11, Datensatz_Kanal5, "Automatisch", xml_ausw, false);
+                prf_allg.led_prüfung(14, Datensatz_Kanal5, "Automatisch", xml_ausw, false);
 
 
                 Hauptfenster.add_debug_log("LED Auswertung Fertig: Ergebnisse: " + led_ft + " " + led_v24_gruen + " " + led_v24_rot + " " + led_v26_gruen);
@@ -2156,7 +2156,7 @@ namespace Pruefsystem
             gerate.dev_netzteil.setSpannung(spannung, 1);
             gerate.dev_netzteil.setStrom(strom, 1);
             gerate.dev_netzteil.setSpannung(0.0, 2);
-            gerate.dev_netzteil.setStrom(strom, 1);
+            gerate.dev_netzteil.setStrom(strom, 2);
 
             //Netzteile ausschalten
             gerate.dev_netzteil.PowerOff(1);
@@ -2390,7 +2390,7 @@ namespace Pruefsystem
                 //schalte relais nun 
                 prf_allg.set_relais_2_4(false);
                 set_speise_ohm(true, true, false, false);
-                gerate.dev_kalibrator.setOhmAusgang(prf_allg.get_paramter(37));
+                gerate.dev_kalibrator.setOhmAusgang(prf_allg.get_paramter(61));
                 gerate.dev_kalibrator.setOutputEnable();
                 System.Threading.Thread.Sleep(250);
                 List<bool> erg = new List<bool>();
