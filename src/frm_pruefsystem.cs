@@ -137,7 +137,7 @@ namespace Pruefsystem
         void log_anzeigen(string zeile)
         {
             lst_log.Items.Add(zeile);
-            if (lst_log.Items.Count > 5000) lst_log.Items.RemoveAt(0);
+            if (lst_log.Items.Count > 500) lst_log.Items.RemoveAt(0);
             lst_log.TopIndex = lst_log.Items.Count - 1;
         }
 

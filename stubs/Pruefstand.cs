@@ -95,12 +95,20 @@ namespace Pruefsystem
             war_versorgt = Versorgt;
         }
 
-        /// <summary>At power-on the operator has put a module of the article chosen in the main window into the adapter.</summary>
+        /// <summary>
+        /// At power-on the operator has put the module of the article and serial typed in the main window into the
+        /// adapter: a new one when either changed.
+        /// </summary>
         static void Modul_des_Artikels()
         {
             foreach (frm_pruefsystem fenster in System.Windows.Forms.Application.OpenForms.OfType<frm_pruefsystem>().ToList())
-                if (fenster.modul_typ != Modul_typ) Modul_einsetzen(fenster.modul_typ);
+                if (fenster.modul_typ != Modul_typ || fenster.modul_Serial != Modul_serial)
+                {
+                    Modul_einsetzen(fenster.modul_typ);
+                    Modul_serial = fenster.modul_Serial;
+                }
         }
+        static string Modul_serial;
 
         /// <summary>Power-on and the resets 0x02 = 0x80/0x82: the snapshot comes back, locked, raw format 0x94 forgotten.</summary>
         static void Neustart()
