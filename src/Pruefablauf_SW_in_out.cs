@@ -2195,9 +2195,8 @@ namespace Pruefsystem
                     {
                         Hauptfenster.add_debug_log("Schreibe Korrekturwerte: " + adjustlowervalue.ToString() + " " + adjustuppervalue.ToString());
 
-                        // Success is recorded under step 44 and failure under step 28.
                         if (Io_link_speichern_abgleich(28, BitConverter.GetBytes(adjustlowervalue), BitConverter.GetBytes(adjustuppervalue), 1, 1))
-                            erg.Add(prf_allg.add_pruefergebnis(44, 1, ""));
+                            erg.Add(prf_allg.add_pruefergebnis(28, 1, ""));
                         else
                             erg.Add(prf_allg.add_pruefergebnis(28, 0, ""));
                     }
@@ -2714,7 +2713,7 @@ namespace Pruefsystem
                 {
 
                     prf_allg.reset_device(true, false, false, 3, 4);
-                    prf_allg.add_pruefergebnis(34, 1, "");
+                    prf_allg.add_pruefergebnis(37, 1, "");
                 }
 
                 prf_allg.wait_IO_Link_ready(3000);
