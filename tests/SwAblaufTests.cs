@@ -1,8 +1,6 @@
 using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,30 +8,14 @@ namespace Pruefsystem.Tests
 {
     public class SwAblaufTests
     {
-        /// <summary>As a user: picks the article, types the serial, clicks Start; pumps messages until the verdict.</summary>
-        static void Pruefen(frm_pruefsystem fenster, string artikelnummer)
-        {
-            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
-            fenster.Show();
-            fenster.cmb_artikel.SelectedIndex = fenster.cmb_artikel.Items.Cast<string>().ToList().FindIndex(n => n.StartsWith(artikelnummer + ";"));
-            fenster.txt_serial.Text = "SW000815";
-            fenster.btn_start.PerformClick();
-            DateTime ende = DateTime.Now.AddMinutes(5);
-            while (!fenster.btn_start.Enabled && DateTime.Now < ende)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
         [Theory]
         [InlineData("5200-01501-2300001")]
         [InlineData("5000-01501-1300001")]
         public void Ablauf_gegen_den_Pruefstand_ist_gut(string artikelnummer)
         {
-            using (frm_pruefsystem fenster = new frm_pruefsystem())
+            using (frm_pruefsystem fenster = Bedienung.fenster(artikelnummer, "SW000815"))
             {
-                Pruefen(fenster, artikelnummer);
+                Bedienung.starten(fenster);
                 Assert.Equal("GUT", fenster.lbl_ergebnis.Text);
                 Assert.All(fenster.lst_gruppe.Items.Cast<ListViewItem>(), g => Assert.Equal("abgeschlossen", g.SubItems[1].Text));
                 Assert.DoesNotContain("0", fenster.lst_ok_nio.Items.Cast<string>());
@@ -43,7 +25,7 @@ namespace Pruefsystem.Tests
         [Fact]
         public void Verfehltes_Toleranzfenster_wird_rot_und_nicht_gut()
         {
-            using (frm_pruefsystem fenster = new frm_pruefsystem())
+            using (frm_pruefsystem fenster = Bedienung.fenster("5200-01501-2300001", "SW000816"))
             {
                 string quelle = fenster.config_dir;
                 fenster.config_dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
@@ -55,7 +37,7 @@ namespace Pruefsystem.Tests
                 zeilen[22] = "22;Ausgang 10V [V];10.05;10.2;20";
                 File.WriteAllLines(fenster.config_dir + "pruef_config_io_link_out_sw.shsw", zeilen);
 
-                Pruefen(fenster, "5200-01501-2300001");
+                Bedienung.starten(fenster);
                 Assert.Equal("SCHLECHT", fenster.lbl_ergebnis.Text);
                 ListViewItem schritt = fenster.lst_pruefung.Items.Cast<ListViewItem>().Single(i => i.Text == "Ausgang 10V [V]");
                 Assert.Equal(System.Drawing.Color.Red, schritt.BackColor);
