@@ -290,6 +290,7 @@ namespace Pruefsystem
             }
             modul_Serial = txt_serial.Text;
             modul_ME_Serial = txt_serial.Text;
+            hold_on = TSM_hold_on.Checked;
             btn_start.Enabled = false;
             lbl_ergebnis.Text = "Prüfung läuft";
             lbl_ergebnis.BackColor = SystemColors.Control;

@@ -1,11 +1,13 @@
 // Stand-in for the test bench itself (no library of its own): the one state that every device stand-in in stubs/
 // works on (supply, matrix, calibrator, IO-Link master) and the simulated module with its ISDU records.
+// Writes of 0x80..0x86 show again at 0x10..0x16 (0x87, the production code, does not); 0x40 bit 3 is set while the
+// module would draw more than the current limit of supply channel 1.
 //
 // Measurement models: one file per sequence (Pruefstand_SW.cs, Pruefstand_RTD.cs, Pruefstand_TH.cs) implements
 // the partial methods of its family below. The bench calls only the hooks of the inserted module's family
 // (Modul_typ 12..17 SW, 18/19 RTD, 20/21 TH); each hook gets the plain default by ref and may replace it:
 //   Einsetzen_X()                          a module of the family was inserted: seed its own records
-//   Isdu_lesen_X(index, sub, ref daten)    answer of a record read (stored record, 0x90, 0x45); e.g. 0x93 raw ADC words
+//   Isdu_lesen_X(index, sub, ref daten)    answer of a record read (stored record, 0x40, 0x90, 0x45); e.g. 0x93 raw ADC words
 //   Prozessdaten_X(ref eingang)            process data in (default 2 zero bytes); Prozessdaten_aus = last output written
 //   Multimeter_X(strom, ref wert)          DMM reading in A (strom) or V (default 0)
 //   Led_farben_X(ref farben)               what the LEDs {V24, V26} show: "kein", "gruen", "rot" (default: 0x6A test pattern)
@@ -139,6 +141,8 @@ namespace Pruefsystem
             byte[] daten;
             if (index == 0x90)
                 daten = new byte[] { (byte)(Entriegelt ? 0x80 : 0), 0, 0, 0 };
+            else if (index == 0x40)
+                daten = new byte[] { (byte)(0.6 / Modulspannung() > Strombegrenzung[1] ? 0x08 : 0) };
             else if (index == 0x45)
                 daten = new byte[] { 0, 0, 0, (byte)((Modulspannung() < 18 ? 0x20 : 0) | (Modulspannung() > 30 ? 0x10 : 0)) };
             else
@@ -170,7 +174,7 @@ namespace Pruefsystem
                 Array.Copy(daten, 0, satz, ab, daten.Length);
             }
             Isdu[index] = (byte[])satz.Clone();
-            if (index >= 0x80 && index <= 0x87) Isdu[index - 0x70] = (byte[])daten.Clone();
+            if (index >= 0x80 && index <= 0x86) Isdu[index - 0x70] = (byte[])daten.Clone();
         }
 
         /// <summary>The unlock key: the hash of the module's own 0x13 and 0x15, most significant byte first.</summary>
