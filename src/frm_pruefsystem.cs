@@ -123,14 +123,14 @@ namespace Pruefsystem
             lock (log_lock)
             {
                 if (debug_log_an) File.AppendAllText(Path.Combine(debug_log_pfad, "debug_log_" + DateTime.Now.ToString("yyyyMMdd") + ".txt"), zeile + Environment.NewLine);
-                if (lst_log.InvokeRequired)
-                {
-                    if (lst_log.IsHandleCreated) lst_log.BeginInvoke(new MethodInvoker(delegate () { log_anzeigen(zeile); }));
-                }
-                else
-                {
-                    log_anzeigen(zeile);
-                }
+            }
+            if (lst_log.InvokeRequired)
+            {
+                if (lst_log.IsHandleCreated) lst_log.Invoke(new MethodInvoker(delegate () { log_anzeigen(zeile); }));
+            }
+            else
+            {
+                log_anzeigen(zeile);
             }
         }
 
