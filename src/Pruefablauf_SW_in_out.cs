@@ -883,8 +883,8 @@ namespace Pruefsystem
         /// <summary>
         /// Returns the mean scaled value in Item1 and the mean raw integer in Item2. Item2 uses
         /// integer division, so the fraction is truncated toward zero. Any exception, including
-        /// anzahl = 0 in the integer division, is swallowed and (0, 0) comes back, which callers
-        /// cannot tell apart from a real zero reading.
+        /// anzahl = 0 in the integer division, goes on to the caller, so a failed read is never
+        /// taken for a zero reading.
         /// </summary>
         private Tuple<Double, int> read_strom_mittel_ioling_full(int anzahl, bool raw)
         {
@@ -913,7 +913,7 @@ namespace Pruefsystem
                 return new Tuple<Double, int>(mittelwert / (anzahl), i_mittelwert / (anzahl));
             }catch
             {
-                return new Tuple<Double, int>(0, 0);
+                throw;
             }
         }
         /// <summary>
@@ -3071,7 +3071,8 @@ namespace Pruefsystem
                 {               
                     item.BackColor = Color.Violet;
                     prf_allg.einzelpruefung_add(item);
-                    schreibe_moduldaten(false, true);                    
+                    if (!schreibe_moduldaten(false, true) && !Hauptfenster.ignore_error)
+                        return false;
                     set_power_master_ground(1, true);
                     set_power_master_pruefling(3, 4, true);
                 }
@@ -3195,20 +3196,20 @@ namespace Pruefsystem
 
                     // Vender Name immer neu schreiben
                     Hauptfenster.add_debug_log("Schreibe VendorName 0x80 RAW: " + artikel_geweahlt.modul_VendorName);
-                    prf_allg.write_moduldaten(128, artikel_geweahlt.modul_VendorName);
-                    prf_allg.add_preufergebnis("Schreibe VendorName 0x80: " + artikel_geweahlt.modul_VendorName, "", "", "ok", true);
+                    bool ok = prf_allg.write_moduldaten(128, artikel_geweahlt.modul_VendorName);
+                    prf_allg.add_preufergebnis("Schreibe VendorName 0x80: " + artikel_geweahlt.modul_VendorName, "", "", ok ? "ok" : "fail", ok);
 
                     // Vender Text immer neu schreiben
                     Hauptfenster.add_debug_log("Schreibe VendorText 0x81 RAW: " + artikel_geweahlt.modul_VendorText);
-                    prf_allg.write_moduldaten(129, artikel_geweahlt.modul_VendorText);
-                    prf_allg.add_preufergebnis("Schreibe VendorText 0x81: " + artikel_geweahlt.modul_VendorText, "", "", "ok", true);
+                    ok = prf_allg.write_moduldaten(129, artikel_geweahlt.modul_VendorText);
+                    prf_allg.add_preufergebnis("Schreibe VendorText 0x81: " + artikel_geweahlt.modul_VendorText, "", "", ok ? "ok" : "fail", ok);
 
 
                     if (artikel_geweahlt.modul_wrt_VendorID == true)
                     {
                         Hauptfenster.add_debug_log("Schreibe VendorID 0x8A: " + BitConverter.ToString(artikel_geweahlt.modul_VendorID));
-                        prf_allg.write_moduldaten(138, artikel_geweahlt.modul_VendorID);
-                        prf_allg.add_preufergebnis("Schreibe VendorID 0x8A: " + BitConverter.ToString(artikel_geweahlt.modul_VendorID), "", "", "ok", true);
+                        ok = prf_allg.write_moduldaten(138, artikel_geweahlt.modul_VendorID);
+                        prf_allg.add_preufergebnis("Schreibe VendorID 0x8A: " + BitConverter.ToString(artikel_geweahlt.modul_VendorID), "", "", ok ? "ok" : "fail", ok);
                     }
                     else
                     {
@@ -3217,16 +3218,16 @@ namespace Pruefsystem
 
 
                     Hauptfenster.add_debug_log("Schreibe Produktname RAW: " + artikel_geweahlt.modul_ProduktName);
-                    prf_allg.write_moduldaten(130, artikel_geweahlt.modul_ProduktName);
-                    prf_allg.add_preufergebnis("Schreibe Produktname 0x82: " + artikel_geweahlt.modul_ProduktName, "", "", "ok", true);
+                    ok = prf_allg.write_moduldaten(130, artikel_geweahlt.modul_ProduktName);
+                    prf_allg.add_preufergebnis("Schreibe Produktname 0x82: " + artikel_geweahlt.modul_ProduktName, "", "", ok ? "ok" : "fail", ok);
 
                     Hauptfenster.add_debug_log("Schreibe ProduktID 0x83 RAW: " + artikel_geweahlt.modul_ProduktID);
-                    prf_allg.write_moduldaten(131, artikel_geweahlt.modul_ProduktID);
-                    prf_allg.add_preufergebnis("Schreibe ProduktID 0x83: " + artikel_geweahlt.modul_ProduktID, "", "", "ok", true);
+                    ok = prf_allg.write_moduldaten(131, artikel_geweahlt.modul_ProduktID);
+                    prf_allg.add_preufergebnis("Schreibe ProduktID 0x83: " + artikel_geweahlt.modul_ProduktID, "", "", ok ? "ok" : "fail", ok);
 
                     Hauptfenster.add_debug_log("Schreibe ProduktText 0x84 RAW: " + artikel_geweahlt.modul_ProduktText);
-                    prf_allg.write_moduldaten(132, artikel_geweahlt.modul_ProduktText);
-                    prf_allg.add_preufergebnis("Schreibe ProduktText 0x84: " + artikel_geweahlt.modul_ProduktText, "", "", "ok", true);
+                    ok = prf_allg.write_moduldaten(132, artikel_geweahlt.modul_ProduktText);
+                    prf_allg.add_preufergebnis("Schreibe ProduktText 0x84: " + artikel_geweahlt.modul_ProduktText, "", "", ok ? "ok" : "fail", ok);
 
                     Hauptfenster.add_debug_log("schreibe deviceid 0x88: " + BitConverter.ToString(artikel_geweahlt.modul_DeviceID));
                     prf_allg.write_io_link(136, 0, artikel_geweahlt.modul_DeviceID);
@@ -3267,14 +3268,14 @@ namespace Pruefsystem
                     }
                     Hauptfenster.modul_MEProductionCode = prf_allg.get_modul_MEProductionCode();
                     Hauptfenster.add_debug_log("Schreibe MEProductionCode 0x87: "+ Hauptfenster.modul_MEProductionCode);
-                    prf_allg.write_moduldaten(135, Hauptfenster.modul_MEProductionCode);
-                    prf_allg.add_preufergebnis("Schreibe MEProductionCode 0x87: " + Hauptfenster.modul_MEProductionCode, "", "", "ok", true);
+                    bool ok = prf_allg.write_moduldaten(135, Hauptfenster.modul_MEProductionCode);
+                    prf_allg.add_preufergebnis("Schreibe MEProductionCode 0x87: " + Hauptfenster.modul_MEProductionCode, "", "", ok ? "ok" : "fail", ok);
 
                     if (artikel_geweahlt.modul_SpecificTag != "")
                     {
                         Hauptfenster.add_debug_log("Schreibe modul_SpecificTag RAW: " + artikel_geweahlt.modul_SpecificTag);
-                        prf_allg.write_moduldaten(24, artikel_geweahlt.modul_SpecificTag);
-                        prf_allg.add_preufergebnis("Schreibe modul_SpecificTag 0x18: " + artikel_geweahlt.modul_SpecificTag, "", "", "ok", true);
+                        ok = prf_allg.write_moduldaten(24, artikel_geweahlt.modul_SpecificTag);
+                        prf_allg.add_preufergebnis("Schreibe modul_SpecificTag 0x18: " + artikel_geweahlt.modul_SpecificTag, "", "", ok ? "ok" : "fail", ok);
                     }
                 }
                 else
@@ -3941,7 +3942,6 @@ namespace Pruefsystem
                 gerate.dev_kalibrator.setOutputEnable();
                 System.Threading.Thread.Sleep(prf_allg.get_toleranz(45).Item4);
                 Tuple<Double, int> gemessen_norm_hi = read_strom_mittel_ioling_full(IN_SW_Uebr_r_strom_anz, false);
-                // A failed read returns (0, 0), which records 0 A instead of an error.
                 erg.Add(prf_allg.add_pruefergebnis(45, gemessen_norm_hi.Item1 / 1000.0, "A", 18));
 
 

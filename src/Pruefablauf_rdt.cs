@@ -603,17 +603,17 @@ namespace Pruefsystem
             gerate.dev_matrix.Set_Corsspoint(y1, "MO_IN_P1", set);
         }
         /// <summary>
-        /// The set flag appears only in the log; the crosspoints are always closed.
+        /// Closes (set true) or opens (set false) the crosspoints between supply 1 and the master.
         /// </summary>
         private void set_ext_power_master(int y_gnd, int y_vcc, bool set)
         {
             Hauptfenster.add_debug_log("Verbinde=" + set + " Netzteil(-),126 mit IOMaster(-),187 über Schine: " + y_gnd);
-            gerate.dev_matrix.Set_Corsspoint(y_gnd, "U1_LO", true);
-            gerate.dev_matrix.Set_Corsspoint(y_gnd, "Master_LO", true);
+            gerate.dev_matrix.Set_Corsspoint(y_gnd, "U1_LO", set);
+            gerate.dev_matrix.Set_Corsspoint(y_gnd, "Master_LO", set);
 
             Hauptfenster.add_debug_log("Verbinde=" + set + " Netzteil(+),125 mit IOMaster(+),186 über Schine: " + y_vcc);
-            gerate.dev_matrix.Set_Corsspoint(y_vcc, "U1_HI", true);
-            gerate.dev_matrix.Set_Corsspoint(y_vcc, "Master_HI", true);
+            gerate.dev_matrix.Set_Corsspoint(y_vcc, "U1_HI", set);
+            gerate.dev_matrix.Set_Corsspoint(y_vcc, "Master_HI", set);
         }
 
         private void set_messe_spannung(bool set)
@@ -1753,7 +1753,8 @@ namespace Pruefsystem
                 {
                     item1.BackColor = Color.Violet;
                     prf_allg.einzelpruefung_add(item1);
-                    schreibe_moduldaten(false);
+                    if (!schreibe_moduldaten(false) && !Hauptfenster.ignore_error)
+                        return false;
                 }
                 else
                 {
@@ -2030,8 +2031,10 @@ namespace Pruefsystem
                 pruefindex++;
 
                 // Opening pin 1 while keeping the sense wires creates a wire break that should
-                // show up in 0x45.
+                // show up in 0x45. The calibrator output is enabled again after each switch, as
+                // set_speise_ohm turns it off.
                 set_speise_ohm(false, true, true, true);
+                gerate.dev_kalibrator.setOutputEnable();
 
                 Hauptfenster.add_debug_log("Simuliere Wire-Break");
 
@@ -2047,6 +2050,7 @@ namespace Pruefsystem
                 pruefindex++;
 
                 set_speise_ohm(true, true, true, false);
+                gerate.dev_kalibrator.setOutputEnable();
 
                 Hauptfenster.add_debug_log("Simuliere Wire-Break");
 
@@ -2745,8 +2749,7 @@ namespace Pruefsystem
                 byte[] data16B = BitConverter.GetBytes(offset_ohm);
                 Array.Reverse(data16B);
 
-                // Calling ToString on a byte array logs only its type name, not the bytes.
-                Hauptfenster.add_debug_log("Ergbnis: Faktor GAINadj: " + data16A.ToString() + " und OFFSETadj: " + data16B.ToString());
+                Hauptfenster.add_debug_log("Ergbnis: Faktor GAINadj: " + BitConverter.ToString(data16A) + " und OFFSETadj: " + BitConverter.ToString(data16B));
 
                 gain_idx67[0] = data16A[0];
                 gain_idx67[1] = data16A[1];
@@ -2782,7 +2785,7 @@ namespace Pruefsystem
                 byte[] data16D = BitConverter.GetBytes(offset_ohm);
                 Array.Reverse(data16D);
 
-                Hauptfenster.add_debug_log("Ergbnis: Faktor GAINadj: " + data16C + " und OFFSETadj: " + data16D);
+                Hauptfenster.add_debug_log("Ergbnis: Faktor GAINadj: " + BitConverter.ToString(data16C) + " und OFFSETadj: " + BitConverter.ToString(data16D));
 
                 //overwrite_arrays 
                 gain_idx67[2] = data16C[0];
@@ -3044,11 +3047,10 @@ namespace Pruefsystem
         /// </summary>
         bool berechnung_Ohm(int Messpunkt1, int Messpunkt2, int raw_value1, int raw_value2, int adc_gain, ref ushort GAINadj, ref short OFFSETadj)
         {
-            // This is integer division: raw_value1 / adc_gain truncates before the multiplication.
-            // With adc_gain 8 and raw -1003, the quotient is 125, not 125.375. Because the
-            // negation comes first, the truncation is toward zero for both signs.
-            double tatsächlicher_wert1 = -raw_value1 / adc_gain * 0.0004792213439941406;
-            double tatsächlicher_wert2 = -raw_value2 / adc_gain * 0.0004792213439941406;
+            // The division by adc_gain is done in double, so no fraction of the raw counts is lost:
+            // with adc_gain 8 and raw -1003 the quotient is 125.375.
+            double tatsächlicher_wert1 = -raw_value1 / (double)adc_gain * 0.0004792213439941406;
+            double tatsächlicher_wert2 = -raw_value2 / (double)adc_gain * 0.0004792213439941406;
             Hauptfenster.add_debug_log("berechnung: Messpunkt1: " + Messpunkt1 + " Messwert1: " + tatsächlicher_wert1 + " Messpunkt2: " + Messpunkt2 + " Messwert2: " + tatsächlicher_wert2);
 
             // If the two raw readings give the same value, the denominator is zero. The gain then

@@ -577,11 +577,11 @@ namespace Pruefsystem
         private void set_ext_power_master(int y_gnd,int y_vcc, bool set)
         {
             Hauptfenster.add_debug_log("Verbinde=" + set + " Netzteil(-),126 mit IOMaster(-),187 über Schine: "  + y_gnd);
-            gerate.dev_matrix.Set_Corsspoint(y_gnd, "U1_LO", true);
-            gerate.dev_matrix.Set_Corsspoint(y_gnd, "Master_LO", true);
+            gerate.dev_matrix.Set_Corsspoint(y_gnd, "U1_LO", set);
+            gerate.dev_matrix.Set_Corsspoint(y_gnd, "Master_LO", set);
             Hauptfenster.add_debug_log("Verbinde=" + set + " Netzteil(+),125 mit IOMaster(+),186 über Schine: "  + y_vcc);
-            gerate.dev_matrix.Set_Corsspoint(y_vcc, "U1_HI", true);
-            gerate.dev_matrix.Set_Corsspoint(y_vcc, "Master_HI", true);
+            gerate.dev_matrix.Set_Corsspoint(y_vcc, "U1_HI", set);
+            gerate.dev_matrix.Set_Corsspoint(y_vcc, "Master_HI", set);
         }
 
         /// <summary>
@@ -1485,9 +1485,9 @@ namespace Pruefsystem
         /// <summary>
         /// Reads the module identification into the main window. Indices 16–23 are read as text in
         /// the system's default code page. Product name index 18 is read again: it must contain
-        /// "TH", and "FAILSAFE" in it triggers a new write of module data, whose result is not
-        /// checked. For modul_type 20 or 21, the name must also contain "MULT". If it does not, a
-        /// successful rewrite still counts as passed.
+        /// "TH", and "FAILSAFE" in it triggers a new write of module data; a failed write gives
+        /// false unless ignore_error is set. For modul_type 20 or 21, the name must also contain
+        /// "MULT". If it does not, a successful rewrite still counts as passed.
         /// </summary>
         private bool get_modul_diag()
         {
@@ -1579,7 +1579,7 @@ namespace Pruefsystem
                 {
                     l1_diag.BackColor = Color.Violet;
                     prf_allg.einzelpruefung_add(l1_diag);
-                    schreibe_moduldaten(false);
+                    if (schreibe_moduldaten(false) == false && Hauptfenster.ignore_error == false) return false;
                 }
                 else
                 {
@@ -2336,7 +2336,7 @@ namespace Pruefsystem
                 Array.Reverse(gain);
                 byte[] offset = BitConverter.GetBytes(OFFSETadj);
                 Array.Reverse(offset);
-                Hauptfenster.add_debug_log("Ergbnis: Faktor GAINadj: " + gain + " und OFFSETadj: " + offset);
+                Hauptfenster.add_debug_log("Ergbnis: Faktor GAINadj: " + BitConverter.ToString(gain) + " und OFFSETadj: " + BitConverter.ToString(offset));
                 data_0x66[0] = gain[0];
                 data_0x66[1] = gain[1];
                 data_0x63[0] = offset[0];
@@ -2403,7 +2403,7 @@ namespace Pruefsystem
                 Array.Reverse(gain);
                 offset = BitConverter.GetBytes(OFFSETadj);
                 Array.Reverse(offset);
-                Hauptfenster.add_debug_log("Ergbnis: Faktor GAINadj: " + gain + " und OFFSETadj: " + offset);
+                Hauptfenster.add_debug_log("Ergbnis: Faktor GAINadj: " + BitConverter.ToString(gain) + " und OFFSETadj: " + BitConverter.ToString(offset));
                 data_0x66[2] = gain[0];
                 data_0x66[3] = gain[1];
                 data_0x63[2] = offset[0];
@@ -2462,7 +2462,7 @@ namespace Pruefsystem
                 Array.Reverse(gain);
                 offset = BitConverter.GetBytes(OFFSETadj);
                 Array.Reverse(offset);
-                Hauptfenster.add_debug_log("Ergbnis: Faktor GAINadj: " + gain + " und OFFSETadj: " + offset);
+                Hauptfenster.add_debug_log("Ergbnis: Faktor GAINadj: " + BitConverter.ToString(gain) + " und OFFSETadj: " + BitConverter.ToString(offset));
                 data_0x66[4] = gain[0];
                 data_0x66[5] = gain[1];
                 data_0x63[4] = offset[0];
@@ -2549,10 +2549,10 @@ namespace Pruefsystem
         /// </summary>
         private bool berechnung_mV(int Messpunkt1, int Messpunkt2, int raw_value1, int raw_value2, int adc_gain, ref UInt16 GAINadj, ref Int16 OFFSETadj)
         {
-            // Integer division again: with adc_gain 8, a raw count of -80007 becomes -10000 before
-            // scaling. Example: -(-800000) / 8 * 0.00014305 ≈ 14.31.
-            double val = -raw_value1 / adc_gain * 0.0001430511474609375;
-            double val1 = -raw_value2 / adc_gain * 0.0001430511474609375;
+            // The division by adc_gain is done in double: with adc_gain 8, a raw count of -80007
+            // becomes -10000.875 before scaling. Example: -(-800000) / 8 * 0.00014305 ≈ 14.31.
+            double val = -raw_value1 / (double)adc_gain * 0.0001430511474609375;
+            double val1 = -raw_value2 / (double)adc_gain * 0.0001430511474609375;
             Hauptfenster.add_debug_log("berechnung: Messpunkt1: " + Messpunkt1 + " Messwert1: " + val + " Messpunkt2: " + Messpunkt2 + " Messwert2: " + val1);
             double adj_factor = (double)(Messpunkt2 - Messpunkt1) / (val1 - val);
             double adj_offset = Messpunkt1 - val * adj_factor;

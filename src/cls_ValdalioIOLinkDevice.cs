@@ -130,7 +130,8 @@ namespace Pruefsystem
         {
             byte[] data = null;
 
-            iolink.ReadDeviceData(0x40, 0, ref data);
+            if (iolink.ReadDeviceData(0x40, 0, ref data) == false || data == null)
+                throw new Exception("Ungültige Antwort von ISDU Index 0x40 auf dem IOLink Gerät.");
             // Only bit 3 (0x08) of the first byte is evaluated.
             if ((data[0] & 0x08) != 0) return true;
             else return false;

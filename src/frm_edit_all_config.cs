@@ -399,7 +399,10 @@ namespace Pruefsystem
                 if (split[1].ToLower() == "true") this.chk_fix_lengt_modul_infos.Checked = true;
                 else this.chk_fix_lengt_modul_infos.Checked = false;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("config.shsw konnte nicht vollständig geladen werden, nicht geladene Werte stehen auf Vorgabe:\n" + ex.Message, "Allgemeine Konfiguration", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
 
             lade_user_liste();
         }

@@ -542,7 +542,10 @@ namespace Pruefsystem
         {
             int index = 0;
 
-            // Only the length of ist is compared. An 'X' or 'x' in soll matches any character.
+            // Only the length of ist is compared, and an ist longer than soll does not match. An
+            // 'X' or 'x' in soll matches any character.
+            if (ist.Length > soll.Length)
+                return false;
             while (index < ist.Length)
             {
                 if (ist[index] != soll[index])
@@ -711,46 +714,46 @@ namespace Pruefsystem
         public void schreibe_moduldaten_allg()
         {
             Hauptfenster.add_debug_log("Schreibe VendorName 0x80 RAW: \t" + this.artikel_geweahlt.modul_VendorName);
-            // The return values of write_moduldaten are not checked. Every field is listed as "ok"
-            // even if the write fails.
-            write_moduldaten(0x80, this.artikel_geweahlt.modul_VendorName);
-            add_preufergebnis("Schreibe VendorName 0x80: " + this.artikel_geweahlt.modul_VendorName, "", "", "ok", true);
+            // Each field is listed with the result of its write_moduldaten: "ok", or "fail" in red
+            // when the write failed.
+            bool ok = write_moduldaten(0x80, this.artikel_geweahlt.modul_VendorName);
+            add_preufergebnis("Schreibe VendorName 0x80: " + this.artikel_geweahlt.modul_VendorName, "", "", ok ? "ok" : "fail", ok);
 
             Hauptfenster.add_debug_log("Schreibe VendorText 0x81 RAW: \t" + this.artikel_geweahlt.modul_VendorText);
-            write_moduldaten(0x81, this.artikel_geweahlt.modul_VendorText);
-            add_preufergebnis("Schreibe VendorText 0x81: " + this.artikel_geweahlt.modul_VendorText, "", "", "ok", true);
+            ok = write_moduldaten(0x81, this.artikel_geweahlt.modul_VendorText);
+            add_preufergebnis("Schreibe VendorText 0x81: " + this.artikel_geweahlt.modul_VendorText, "", "", ok ? "ok" : "fail", ok);
 
             Hauptfenster.add_debug_log("Schreibe Produktname 0x82 RAW: \t" + this.artikel_geweahlt.modul_ProduktName);
-            write_moduldaten(0x82, this.artikel_geweahlt.modul_ProduktName);
-            add_preufergebnis("Schreibe Produktname 0x82: " + this.artikel_geweahlt.modul_ProduktName, "", "", "ok", true);
+            ok = write_moduldaten(0x82, this.artikel_geweahlt.modul_ProduktName);
+            add_preufergebnis("Schreibe Produktname 0x82: " + this.artikel_geweahlt.modul_ProduktName, "", "", ok ? "ok" : "fail", ok);
 
             Hauptfenster.add_debug_log("Schreibe ProduktID 0x83 RAW: \t" + this.artikel_geweahlt.modul_ProduktID);
-            write_moduldaten(0x83, this.artikel_geweahlt.modul_ProduktID);
-            add_preufergebnis("Schreibe ProduktID 0x83: " + this.artikel_geweahlt.modul_ProduktID, "", "", "ok", true);
+            ok = write_moduldaten(0x83, this.artikel_geweahlt.modul_ProduktID);
+            add_preufergebnis("Schreibe ProduktID 0x83: " + this.artikel_geweahlt.modul_ProduktID, "", "", ok ? "ok" : "fail", ok);
 
             Hauptfenster.add_debug_log("Schreibe ProduktText 0x84 RAW: \t" + this.artikel_geweahlt.modul_ProduktText);
-            write_moduldaten(0x84, this.artikel_geweahlt.modul_ProduktText);
-            add_preufergebnis("Schreibe ProduktText 0x84: " + this.artikel_geweahlt.modul_ProduktText, "", "", "ok", true);
+            ok = write_moduldaten(0x84, this.artikel_geweahlt.modul_ProduktText);
+            add_preufergebnis("Schreibe ProduktText 0x84: " + this.artikel_geweahlt.modul_ProduktText, "", "", ok ? "ok" : "fail", ok);
 
             Hauptfenster.add_debug_log("Schreibe SerialNumber 0x85 RAW: \t" + Hauptfenster.modul_Serial);
-            write_moduldaten(0x85, Hauptfenster.modul_Serial);
-            add_preufergebnis("Schreibe SerialNumber 0x85: " + Hauptfenster.modul_Serial, "", "", "ok", true);
+            ok = write_moduldaten(0x85, Hauptfenster.modul_Serial);
+            add_preufergebnis("Schreibe SerialNumber 0x85: " + Hauptfenster.modul_Serial, "", "", ok ? "ok" : "fail", ok);
 
             // The hardware revision is written only when the article defines one. Otherwise the
             // module keeps its own value, and the production code takes it from the module data.
             if (this.artikel_geweahlt.modul_HardwareRevision != "")
             {
                 Hauptfenster.add_debug_log("Schreibe HardwareRevision 0x86 RAW: \t" + this.artikel_geweahlt.modul_HardwareRevision);
-                write_moduldaten(0x86, this.artikel_geweahlt.modul_HardwareRevision);
-                add_preufergebnis("Schreibe HardwareRevision 0x86: " + this.artikel_geweahlt.modul_HardwareRevision, "", "", "ok", true);
+                ok = write_moduldaten(0x86, this.artikel_geweahlt.modul_HardwareRevision);
+                add_preufergebnis("Schreibe HardwareRevision 0x86: " + this.artikel_geweahlt.modul_HardwareRevision, "", "", ok ? "ok" : "fail", ok);
             }
 
             // The production code is built here, after the serial number has been written. It is
             // stored on the main window for later use.
             Hauptfenster.modul_MEProductionCode = get_modul_MEProductionCode();
             Hauptfenster.add_debug_log("Schreibe MEProductionCode 0x87: \t" + Hauptfenster.modul_MEProductionCode);
-            write_moduldaten(0x87, Hauptfenster.modul_MEProductionCode);
-            add_preufergebnis("Schreibe MEProductionCode 0x87: " + Hauptfenster.modul_MEProductionCode, "", "", "ok", true);
+            ok = write_moduldaten(0x87, Hauptfenster.modul_MEProductionCode);
+            add_preufergebnis("Schreibe MEProductionCode 0x87: " + Hauptfenster.modul_MEProductionCode, "", "", ok ? "ok" : "fail", ok);
 
             Hauptfenster.add_debug_log("schreibe deviceid 0x88: \t" + BitConverter.ToString(this.artikel_geweahlt.modul_DeviceID));
             write_io_link(0x88, 0x00, this.artikel_geweahlt.modul_DeviceID);
@@ -780,8 +783,8 @@ namespace Pruefsystem
             if (this.artikel_geweahlt.modul_SpecificTag != "")
             {
                 Hauptfenster.add_debug_log("Schreibe modul_SpecificTag RAW: \t" + this.artikel_geweahlt.modul_SpecificTag);
-                write_moduldaten(0x18, this.artikel_geweahlt.modul_SpecificTag);
-                add_preufergebnis("Schreibe modul_SpecificTag 0x18: " + this.artikel_geweahlt.modul_SpecificTag, "", "", "ok", true);
+                ok = write_moduldaten(0x18, this.artikel_geweahlt.modul_SpecificTag);
+                add_preufergebnis("Schreibe modul_SpecificTag 0x18: " + this.artikel_geweahlt.modul_SpecificTag, "", "", ok ? "ok" : "fail", ok);
             }
 
             // For TH modules the offset and gain values are reset: 6 bytes each, with gain
@@ -823,7 +826,8 @@ namespace Pruefsystem
         }
 
         /// <summary>
-        /// If no SpecificTag is configured, the method does nothing and still returns true.
+        /// If no SpecificTag is configured, the method does nothing and still returns true. A failed
+        /// write of the tag is listed as "fail" and gives false.
         /// </summary>
         public bool write_moduldata_SpecificTag()
         {
@@ -845,7 +849,8 @@ namespace Pruefsystem
                         factorymode_close();
 
                     Hauptfenster.add_debug_log("Schreibe modul_SpecificTag RAW: \t" + this.artikel_geweahlt.modul_SpecificTag);
-                    write_moduldaten(0x18, this.artikel_geweahlt.modul_SpecificTag);
+                    if (!write_moduldaten(0x18, this.artikel_geweahlt.modul_SpecificTag))
+                        throw new Exception("write_moduldaten 0x18 fehlgeschlagen");
                     add_preufergebnis("Schreibe modul_SpecificTag 0x18: \t" + this.artikel_geweahlt.modul_SpecificTag, "", "", "ok", true);
 
                     if(modeOpen_x)

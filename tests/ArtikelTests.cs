@@ -34,6 +34,28 @@ namespace Pruefsystem.Tests
         }
 
         [Fact]
+        public void Text_mit_Semikolon_wird_abgewiesen_und_der_Katalog_bleibt()
+        {
+            using (frm_pruefsystem fenster = new frm_pruefsystem())
+            {
+                fenster.config_dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+                Directory.CreateDirectory(fenster.config_dir);
+                artikel liste = new artikel(fenster);
+                string[] nummern = liste.get_artikelnummern();
+                artikel.str_artikel geaendert = liste.get_artikel(nummern[0].Split(';')[2]);
+                geaendert.modul_VendorText = "Neuer Text";
+                liste.edit_artikel(geaendert);
+
+                artikel.str_artikel mit_semikolon = liste.get_artikel(nummern[1].Split(';')[2]);
+                mit_semikolon.modul_ProduktText = "Analog; 4 Kanal";
+                Assert.Throws<ArgumentException>(() => liste.edit_artikel(mit_semikolon));
+
+                artikel geladen = new artikel(fenster);
+                Assert.Equal("Neuer Text", geladen.get_artikel(geladen.get_artikelnummern()[0].Split(';')[2]).modul_VendorText);
+            }
+        }
+
+        [Fact]
         public void Artikelwahl_im_Hauptfenster_setzt_Typ_und_HFT()
         {
             using (frm_pruefsystem fenster = new frm_pruefsystem())

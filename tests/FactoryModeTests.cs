@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using DeviceLib;
 using Pruefsystem;
 using Xunit;
@@ -11,11 +12,12 @@ namespace Pruefsystem.Tests
         /// <summary>The general checks on the window's devices, with the module powered and the master connected.</summary>
         static pruefungen_allg pruefungen(frm_pruefsystem fenster)
         {
+            string parameter = fenster.config_dir + "pruef_config_parameter.shsw";
             fenster.config_dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(fenster.config_dir);
-            File.WriteAllText(fenster.config_dir + "pruef_config_parameter.shsw", "");
+            File.Copy(parameter, fenster.config_dir + "pruef_config_parameter.shsw");
             fenster.Show();
-            Editoren.artikel.str_artikel artikel = new Editoren.artikel.str_artikel();
+            Editoren.artikel.str_artikel artikel = fenster.artikel_gewaehlt;
             artikel.modul_type = (int)gl.enum_dev_type.no_module;
 
             str_geraete_schrank gerate = fenster.gerate;
@@ -45,6 +47,29 @@ namespace Pruefsystem.Tests
                 Assert.True(allg.factorymode_close());
                 Assert.False(allg.istEntriegelt());
                 Assert.False(valdalio.istEntriegelt(iolink));
+            }
+        }
+
+        [Fact]
+        public void Moduldaten_die_nicht_geschrieben_werden_sind_rot_und_nicht_ok()
+        {
+            using (frm_pruefsystem fenster = new frm_pruefsystem())
+            {
+                fenster.cmb_artikel.SelectedIndex = 0;
+                fenster.artikel_gewaehlt.modul_SpecificTag = "TAG-1";
+                fenster.modul_infos_HardwareRevision = "HW01";
+                fenster.modul_infos_FirmwareRevision = "FW01";
+                fenster.fix_lenght_modulinfos = true;
+                pruefungen_allg allg = pruefungen(fenster);
+                fenster.gerate.dev_IOlink.Disconnect();
+
+                Assert.False(allg.write_moduldata_SpecificTag());
+                allg.schreibe_moduldaten_allg();
+
+                // the first write_io_link (0x88) reconnects the master, so only the writes before it fail
+                Assert.Equal(new[] { "Schreibe modul_SpecificTag 0x18", "Schreibe VendorName 0x80", "Schreibe VendorText 0x81", "Schreibe Produktname 0x82",
+                                     "Schreibe ProduktID 0x83", "Schreibe ProduktText 0x84", "Schreibe SerialNumber 0x85", "Schreibe MEProductionCode 0x87" },
+                             fenster.lst_pruefung.Items.Cast<System.Windows.Forms.ListViewItem>().Where(z => z.BackColor == System.Drawing.Color.Red).Select(z => z.Text.Split(':')[0]));
             }
         }
 

@@ -576,7 +576,7 @@ namespace Pruefsystem.Editoren
             {
                 hauptfenster.add_debug_log("Laden von Artikeldaten");
 
-                string[] alle_daten = System.IO.File.ReadAllLines(hauptfenster.config_dir + "artikel_daten.shsw");
+                string[] alle_daten = System.IO.File.ReadAllLines(hauptfenster.config_dir + "artikel_daten.shsw", Encoding.Default);
                 // Line 0 is the header written by save_artikel and is skipped. Each further line
                 // needs at least 13 semicolon-separated fields (indices 0 to 12); a shorter line
                 // throws, and the method then returns false. Entries are appended, so calling this
@@ -623,8 +623,8 @@ namespace Pruefsystem.Editoren
         /// <summary>
         /// The file is written in full from the list, with one header line followed by one line per
         /// entry, in the same column order that load_artikel reads. Every field ends with ';', so a
-        /// row split on ';' has one extra empty element at the end. Text that itself contains ';'
-        /// shifts the columns when the file is read back.
+        /// row split on ';' has one extra empty element at the end. add_artikel and edit_artikel
+        /// refuse text that itself contains ';', which would shift the columns.
         /// </summary>
         public bool save_artikel()
         {
@@ -677,9 +677,8 @@ namespace Pruefsystem.Editoren
                 }
                 catch { }
 
-                // Encoding.Default is the system ANSI code page. ReadAllLines in load_artikel
-                // detects the encoding on its own and assumes UTF-8 when there is no byte order
-                // mark, so umlauts written here may not read back the same.
+                // Encoding.Default is the system ANSI code page; load_artikel reads the file back in
+                // the same encoding, so umlauts keep their form.
                 System.IO.File.WriteAllLines(hauptfenster.config_dir + "artikel_daten.shsw", data, Encoding.Default);
                 hauptfenster.add_debug_log("Speichern Artikeldaten erfolgreich");
                 return true;
@@ -692,12 +691,25 @@ namespace Pruefsystem.Editoren
         }
 
         /// <summary>
+        /// ';' separates the columns of artikel_daten.shsw, so a text field that holds it is refused
+        /// with an ArgumentException before the list changes.
+        /// </summary>
+        private static void pruefe_trennzeichen(str_artikel artikel)
+        {
+            string[] texte = { artikel.artikelnummer, artikel.modul_typ_beschreibung, artikel.modul_VendorName, artikel.modul_VendorText, artikel.modul_ProduktName,
+                               artikel.modul_ProduktText, artikel.modul_ProduktID, artikel.modul_HardwareRevision, artikel.modul_SpecificTag };
+            if (texte.Any(t => t != null && t.Contains(";")))
+                throw new ArgumentException("Artikeldaten dürfen kein ';' enthalten.");
+        }
+
+        /// <summary>
         /// A new kennung is always assigned here, and the caller's struct copy keeps its old value.
         /// An empty or null description marks the entry as no_module, whatever type was passed in.
         /// Every call saves the file.
         /// </summary>
         public void add_artikel(str_artikel artikel)
         {
+            pruefe_trennzeichen(artikel);
             artikel.kennung = RandomString(20);
             artikel.modul_HardwareRevision = artikel.modul_HardwareRevision ?? ""; artikel.modul_SpecificTag = artikel.modul_SpecificTag ?? "";
 
@@ -736,6 +748,7 @@ namespace Pruefsystem.Editoren
         /// </summary>
         public void edit_artikel(str_artikel artikel)
         {
+            pruefe_trennzeichen(artikel);
             for (int i = 0; i < lst_Artikel.Count; i++)
             {
                 if (lst_Artikel[i].kennung == artikel.kennung)
@@ -750,8 +763,7 @@ namespace Pruefsystem.Editoren
 
         /// <summary>
         /// Returns one entry per article in the form "number;description;kennung", for example
-        /// "10156210;HFT Output AIN;&lt;20 chars&gt;". A description that contains ';' moves the
-        /// key to a later field.
+        /// "10156210;HFT Output AIN;&lt;20 chars&gt;".
         /// </summary>
         public string[] get_artikelnummern()
         {

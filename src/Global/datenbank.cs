@@ -212,10 +212,10 @@ namespace Pruefsystem.Global
             value = value + "'" + String.Format("{0:T}", StartDateTime) + "',";
         
             value = value + "'" + geprueft_ok.ToString() + "',";
-            value = value + "'" + serial.ToString() + "',";
-            value = value + "'" + Auftragsnummer.ToString() + "',";
-            value = value + "'" + Artikelnummer.ToString() + "',";
-            value = value + "'" + Modul_bez.ToString().ToLower() + "',";
+            value = value + "'" + serial + "',";
+            value = value + "'" + Auftragsnummer + "',";
+            value = value + "'" + Artikelnummer + "',";
+            value = value + "'" + Modul_bez?.ToLower() + "',";
 
             value = value + "'" + anzahl_pruef.ToString() + "',";
             value = value + "'" + dauer.ToString() + "',";

@@ -278,8 +278,10 @@ namespace Pruefsystem.Global
             }
             catch
             {
-                // Any failure leaves the row with only the controls added so far. The user only
-                // sees a generic message.
+                // Any failure leaves the row with only the controls added so far. The row then
+                // counts as empty, so get_values gives null and the caller keeps the row's stored
+                // values. The user only sees a generic message.
+                empty = true;
                 MessageBox.Show("Fehler");
             }
         }
@@ -301,7 +303,8 @@ namespace Pruefsystem.Global
         public Tuple<string, string, double, double, string, string, string, Tuple<string,string>> 
                                 get_values()
         {
-            // Placeholder rows give null, so callers must check for it before reading the tuple.
+            // Placeholder rows and rows set_panel could not build give null, so callers must check
+            // for it before reading the tuple.
             if (empty)
                 return null;
             else
@@ -348,10 +351,14 @@ namespace Pruefsystem.Global
                 txt_min.Text = min;
                 txt_max.Text = max;
             }
-            // Only the stored text_parameter is updated here. lbl_parameter keeps its old text
-            // until set_panel runs again.
+            // A new raw parameter replaces the stored one, so get_values returns it, and the label
+            // shows its resolved text.
             if(raw_parameter != "")
+            {
+                this.raw_parameter = raw_parameter;
                 text_parameter = get_parameter_value(raw_parameter);
+                lbl_parameter.Text = text_parameter;
+            }
 
         }                
         //------------------------------------------------------------------------------------------------------------------
