@@ -283,7 +283,7 @@ namespace Pruefsystem
                 MessageBox.Show("Bitte zuerst einen Artikel wählen.", "Prüfung", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            if (modul_typ < 12 || modul_typ > 21)
+            if (modul_typ < (int)Modul_typ.ISHW_IO_Link_Out || modul_typ > (int)Modul_typ.MIRAQ_TH_Out)
             {
                 MessageBox.Show("Für den Modultyp " + ((gl.enum_dev_type)modul_typ).ToString() + " gibt es keinen Prüfablauf.", "Prüfung", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -336,18 +336,18 @@ namespace Pruefsystem
 
         bool pruefgruppen_ausfuehren(pruefungen_allg prf_allg)
         {
-            if (modul_typ >= 12 && modul_typ <= 17)
+            if (modul_typ >= (int)Modul_typ.ISHW_IO_Link_Out && modul_typ <= (int)Modul_typ.ISHW_IO_Link_Pf_Out_2ch)
             {
                 Pruefablauf_SW_in_out sw = new Pruefablauf_SW_in_out(this, prf_allg, gerate, artikel_gewaehlt);
-                bool ausgang = modul_typ == 12 || modul_typ == 15;
+                bool ausgang = modul_typ == (int)Modul_typ.ISHW_IO_Link_Out || modul_typ == (int)Modul_typ.ISHW_IO_Link_Pf_Out;
                 return sw.pruefgruppe_Versorgung() && sw.pruefgruppe_Sensor() && sw.pruefgruppe_modul_diag() && sw.pruefgruppe_LED()
                     && (ausgang ? sw.pruefgruppe_Ableich_Aout_V(false) && sw.pruefgruppe_Ableich_Aout_I(false)
                                 : sw.pruefgruppe_Messwiderstand_Termperatur(false) && sw.pruefgruppe_Ableich_AIn_V(false) && sw.pruefgruppe_Ableich_AIn_I(false))
                     && sw.pruefgruppe_Preagung("Prägung", false)
-                    && (modul_typ > 14 || sw.pruefgruppe_Ueberprüfung_nach_preagung(false))
+                    && (modul_typ > (int)Modul_typ.ISHW_IO_Link_Pf_In || sw.pruefgruppe_Ueberprüfung_nach_preagung(false))
                     && sw.pruefgruppe_data_ohne_factory_mode(false) && sw.pruefgruppe_modul_reset();
             }
-            if (modul_typ == 18 || modul_typ == 19)
+            if (modul_typ == (int)Modul_typ.MIRAQ_RTD_In || modul_typ == (int)Modul_typ.MIRAQ_RTD_Out)
             {
                 Pruefablauf_rdt rtd = new Pruefablauf_rdt(this, prf_allg, gerate, artikel_gewaehlt);
                 return rtd.pruefgruppe_Versorgung() && rtd.pruefgruppe_modul_diag() && rtd.pruefgruppe_Preagung("Prägung", false)

@@ -39,9 +39,9 @@ namespace Pruefsystem
         public static byte[] Prozessdaten_aus = new byte[2];
         static bool war_versorgt;
 
-        static bool SW { get { return Modul_typ >= 12 && Modul_typ <= 17; } }
-        static bool RTD { get { return Modul_typ == 18 || Modul_typ == 19; } }
-        static bool TH { get { return Modul_typ == 20 || Modul_typ == 21; } }
+        static bool SW { get { return Modul_typ >= (int)gl.enum_dev_type.FT_AOUT_MULTI_SW && Modul_typ <= (int)gl.enum_dev_type.HFT_AIN_MULTI_SW; } }
+        static bool RTD { get { return Modul_typ == (int)gl.enum_dev_type.HFT_RTD || Modul_typ == (int)gl.enum_dev_type.FT_RTD; } }
+        static bool TH { get { return Modul_typ == (int)gl.enum_dev_type.HFT_TH || Modul_typ == (int)gl.enum_dev_type.FT_TH; } }
 
         static partial void Einsetzen_SW();
         static partial void Einsetzen_RTD();

@@ -16,7 +16,7 @@ namespace Pruefsystem
         const double Fehler_verstaerkung_SW = 0.008;
         const double Fehler_mV_SW = 25, Fehler_uA_SW = 30, Fehler_V_SW = 0.015, Fehler_mA_SW = 0.02;
 
-        static bool Ausgang_SW { get { return Modul_typ == 12 || Modul_typ == 15; } }
+        static bool Ausgang_SW { get { return Modul_typ == (int)gl.enum_dev_type.FT_AOUT_MULTI_SW || Modul_typ == (int)gl.enum_dev_type.HFT_AOUT_MULTI_SW; } }
         static int Modus_SW { get { return Isdu.ContainsKey(0x44) ? Isdu[0x44][0] : 0; } }
         static bool Roh_SW { get { return Isdu.ContainsKey(0x94) && Isdu[0x94][0] == 2; } }
 
