@@ -33,7 +33,7 @@ namespace Pruefsystem
         static partial void Isdu_lesen_TH(int index, int subindex, ref byte[] daten)
         {
             if (index != 0x93) return;
-            double roh = subindex == 2 ? Th_fehler(Th_ohm()) / (4020 / Math.Pow(2, 23))
+            double roh = subindex == 2 ? Th_fehler(Th_ohm()) / RTD_adc_ohm
                                        : Th_fehler(Th_millivolt()) * (Isdu[0x44][0] == 0x0F ? 16 : 8) / (1200 / Math.Pow(2, 23));
             daten = BitConverter.GetBytes(-(int)Math.Round(roh)).Reverse().ToArray();
         }
@@ -99,8 +99,7 @@ namespace Pruefsystem
         /// <summary>PT100 temperature of a resistance: R = 100 (1 + A T + B T²).</summary>
         static double Pt100(double ohm)
         {
-            const double A = 3.9083e-3, B = -5.775e-7;
-            return (-A + Math.Sqrt(A * A - 4 * B * (1 - ohm / 100))) / (2 * B);
+            return (-RTD_A + Math.Sqrt(RTD_A * RTD_A - 4 * RTD_B * (1 - ohm / 100))) / (2 * RTD_B);
         }
     }
 }
