@@ -1,8 +1,6 @@
 using BIB_Schichtfuehrer;
-using Pruefsystem.Global;
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -16,7 +14,7 @@ namespace Pruefsystem
         {
             this.InitializeComponent();
             this.hauptfenster = hauptfenster;
-            schicht = schicht = new schichtfuehrer(hauptfenster.Schichtfuehrer_Log_pfad, hauptfenster.Schichtfuehrer_sicherung_pfad, hauptfenster.Schichtfuehrer_Passwort, hauptfenster.version(), "", 0, 0, 0); //init klasse ohne inhalte
+            schicht = new schichtfuehrer(hauptfenster.Schichtfuehrer_Log_pfad, hauptfenster.Schichtfuehrer_sicherung_pfad, hauptfenster.Schichtfuehrer_Passwort, hauptfenster.version(), "", 0, 0, 0); //init klasse ohne inhalte
             lade_config_algemein();
 
             if (lst_hft_ain_multi.Items.Count == 0)
@@ -416,7 +414,7 @@ namespace Pruefsystem
         {
             string[] dat = new string[50];
             PasswordEncoder pw = new PasswordEncoder();
-            string test = pw.EncryptWithByteArray(this.txt_passwort.Text);
+            string passwort_verschluesselt = pw.EncryptWithByteArray(this.txt_passwort.Text);
             dat[0] = "File: config.shswVersion: " + hauptfenster.version() + ", Datum: " + DateTime.Now.ToString() + " ";
             dat[0] += "Beschreibung; Wert";
             dat[1] = "";
@@ -427,7 +425,7 @@ namespace Pruefsystem
             dat[6] = "Auftragsnummer - Auto;" + this.checkBox5.Checked.ToString().ToLower() + ";";
             dat[7] = "Mengeneingabe;" + this.checkBox6.Checked.ToString().ToLower() + ";";
             dat[8] = "Schichtfuehrer;" + this.chk_schichtfueherer.Checked.ToString().ToLower() + ";";
-            dat[9] = "Schichtfuehrer_Passwort;" + test + ";";
+            dat[9] = "Schichtfuehrer_Passwort;" + passwort_verschluesselt + ";";
             dat[10] = "Schichtfuehrer_Log_pfad;" + this.txt_log_pfad.Text + "\\;";
             dat[11] = "Schichtfuehrer_max_retry;" + this.num_serial_retry.Value.ToString() + ";";
             dat[12] = "Schichtfuehrer_max_err_auft;" + this.num_max_err_auft.Value.ToString() + ";";

@@ -1,6 +1,4 @@
-using Pruefsystem;
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Pruefsystem.Editorn

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -98,7 +97,7 @@ namespace Pruefsystem.Global
             // Byte 16-23 of the decimal flags word is the scale, the count of digits after the
             // point. One is added, so the control shows one more decimal than the limit has.
             // Example: 0.25 has scale 2, so this returns 3.
-            int bits = ((int)((decimal.GetBits(value)[3] & 0x00ff0000) >> 0x10));
+            int bits = (decimal.GetBits(value)[3] & 0x00ff0000) >> 0x10;
             bits += 1;
             return bits;
         }
