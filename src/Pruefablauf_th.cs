@@ -689,8 +689,8 @@ namespace Pruefsystem
         {
             try
             {
-                bool ent = prf_allg.istEntriegelt();
-                Hauptfenster.add_debug_log("Faktorymodus: " + ent);
+                bool entriegelt = prf_allg.istEntriegelt();
+                Hauptfenster.add_debug_log("Faktorymodus: " + entriegelt);
                 Hauptfenster.add_debug_log("Lese Alte werte");
                 byte[] data = new byte[2];
                 gerate.dev_IOlink.ReadDeviceData(0x65, 0, out data);
@@ -913,7 +913,6 @@ namespace Pruefsystem
         /// </summary>
         private int read_main_adc_raw_value()
         {
-            byte[] data = new byte[0];
             Hauptfenster.add_debug_log("Lese read_main_adc_raw_value");
             byte[] data1 = new byte[4];
             gerate.dev_IOlink.ReadDeviceData(0x93, 1, out data1);
@@ -930,7 +929,6 @@ namespace Pruefsystem
         private bool pruefung_0_0_0_Stromaufnahme_unter(bool einzelschritt)
         {
             int pruefindex = 1;
-            ListViewItem elb = new ListViewItem();
 
             double strom = prf_allg.get_paramter(33);
             double spannung = prf_allg.get_paramter(36);
@@ -994,7 +992,6 @@ namespace Pruefsystem
         private bool pruefung_0_1_0_Stromaufnahme_norm()
         {
             int pruefindex = 2;
-            ListViewItem elb = new ListViewItem();
 
             double strom = prf_allg.get_paramter(33);
             double spannung = prf_allg.get_paramter(34);
@@ -1037,7 +1034,6 @@ namespace Pruefsystem
         private bool pruefung_0_2_0_Stromaufnahme_uber(bool einzelschritt)
         {
             int pruefindex = 3;
-            ListViewItem elb = new ListViewItem();
 
             double strom = prf_allg.get_paramter(33);
             double spannung =prf_allg.get_paramter(35);
@@ -1097,7 +1093,6 @@ namespace Pruefsystem
         private bool pruefung_5_0_0_Factory_open(bool einzelschritt)
         {
             int pruefindex = 6;
-            ListViewItem elb = new ListViewItem();
             double strom = prf_allg.get_paramter(33);
             double spannung = prf_allg.get_paramter(34);
             Hauptfenster.add_debug_log("pruefung_5_0_0_Factory_open: Setze Spannung:" + spannung + " und Strom:" + strom);
@@ -1352,7 +1347,6 @@ namespace Pruefsystem
         private bool pruefung_5_1_x_Leds(bool einzelschritt)
         {
             int pruefindex = 7;
-            ListViewItem elb = new ListViewItem();
             if (Hauptfenster.TSM_IgnorLED.Checked)
             {
                 Hauptfenster.add_debug_log("LED Prüfung Übersrpungen, keine eyeVision!");
@@ -1444,7 +1438,6 @@ namespace Pruefsystem
         private bool pruefung_5_2_0_Factory_close(bool einzelschritt)
         {
             int pruefindex = 12;
-            ListViewItem elb = new ListViewItem();
             double strom =prf_allg.get_paramter(1);
             double spannung = prf_allg.get_paramter(2);
             Hauptfenster.add_debug_log("pruefung_3_2_0_Factory_close: Setze Spannung:" + spannung + " und Strom:" + strom);
@@ -1470,8 +1463,8 @@ namespace Pruefsystem
             {
                 System.Threading.Thread.Sleep(prf_allg.get_toleranz(6).Item4);
                 prf_allg.factorymode_close();
-                bool verriegelt = prf_allg.istEntriegelt();
-                return prf_allg.add_pruefergebnis(pruefindex, !verriegelt, "");
+                bool entriegelt = prf_allg.istEntriegelt();
+                return prf_allg.add_pruefergebnis(pruefindex, !entriegelt, "");
             }
             catch (Exception e)
             {
@@ -1551,8 +1544,7 @@ namespace Pruefsystem
                 //Produktart
                 byte[] data_diag = new byte[2];
                 gerate.dev_IOlink.ReadDeviceData(18, 0, out data_diag);
-                string diag_produktart_1 = System.Text.Encoding.Default.GetString(data_diag).ToString();
-                string Produktart = diag_produktart_1.ToString();
+                string Produktart = System.Text.Encoding.Default.GetString(data_diag);
                 ListViewItem lb = new ListViewItem();
                 lb.Text = "ModuleDiagnose Produktart";
                 lb.SubItems.Add("....TH.....");
@@ -1586,7 +1578,7 @@ namespace Pruefsystem
                     l1_diag.BackColor = Color.YellowGreen;
                     prf_allg.einzelpruefung_add(l1_diag);
                 }
-                if (artikel_geweahlt.modul_type== 20 || artikel_geweahlt.modul_type == 21)
+                if (artikel_geweahlt.modul_type== (int)Modul_typ.MIRAQ_TH_In || artikel_geweahlt.modul_type == (int)Modul_typ.MIRAQ_TH_Out)
                 {
                     prf_allg.factorymode_open(10);
                     gerate.dev_IOlink.ReadDeviceData(18, 0, out data_diag);
@@ -1657,8 +1649,8 @@ namespace Pruefsystem
                 bool factorymode = prf_allg.factorymode_open(1000);
                 switch (artikel_geweahlt.modul_type)
                 {
-                    case 20:
-                    case 21:
+                    case (int)Modul_typ.MIRAQ_TH_In:
+                    case (int)Modul_typ.MIRAQ_TH_Out:
                         prf_allg.schreibe_moduldaten_allg();
                         break;
                     default:
@@ -1742,7 +1734,6 @@ namespace Pruefsystem
         private bool pruefung_4_0_0_Temperaturmessung(bool einzelschritt)
         {
             int pruefindex = 3;
-            ListViewItem elb = new ListViewItem();
 
             double strom = prf_allg.get_paramter(33);
             double spannung = prf_allg.get_paramter(34);
@@ -1887,7 +1878,6 @@ namespace Pruefsystem
             private bool pruefung_6_0_0_Spannungsüberwachung(bool einzelschritt)
         {
             int pruefindex = 13;
-            ListViewItem elb = new ListViewItem();
 
             double strom = prf_allg.get_paramter(33);
             double spannung = prf_allg.get_paramter(34);
@@ -2038,7 +2028,6 @@ namespace Pruefsystem
         {
             if (Hauptfenster.TSM_IgnorLED.Checked) return true;
             int pruefindex = 18;
-            ListViewItem elb = new ListViewItem();
             double strom = prf_allg.get_paramter(33);
             double spannung = prf_allg.get_paramter(34);
             Hauptfenster.add_debug_log("pruefung_7_0_0_Bootloader: Setze Spannung:" + spannung + " und Strom:" + strom);
@@ -2056,16 +2045,16 @@ namespace Pruefsystem
             {
 
                 List<bool> erg = new List<bool>();
-                bool summer=true;
-                Hauptfenster.add_debug_log("Verbinde="+ summer + " Netzteil(-),126 mit IOMaster(-),187 über Schiene: "+1 );
-                gerate.dev_matrix.Set_Corsspoint(1, "U1_LO", summer);
-                gerate.dev_matrix.Set_Corsspoint(1, "Master_LO", summer);
-                Hauptfenster.add_debug_log("Verbinde=" + summer + " Netzteil 1 (+),125 mit Netzteil 2 (-),128 über Schiene: " + 2);
-                gerate.dev_matrix.Set_Corsspoint(2, "U1_HI", summer);
-                gerate.dev_matrix.Set_Corsspoint(2, "U2_LO", summer);
-                Hauptfenster.add_debug_log("Verbinde=" + summer + " Netzteil 2 (+),127 mit Pruefling(InPin2),191 über Schiene: "+3 );
-                gerate.dev_matrix.Set_Corsspoint(3, "U2_HI", summer);
-                gerate.dev_matrix.Set_Corsspoint(3, "MO_IN_P2", summer);
+                bool verbinden=true;
+                Hauptfenster.add_debug_log("Verbinde="+ verbinden + " Netzteil(-),126 mit IOMaster(-),187 über Schiene: "+1 );
+                gerate.dev_matrix.Set_Corsspoint(1, "U1_LO", verbinden);
+                gerate.dev_matrix.Set_Corsspoint(1, "Master_LO", verbinden);
+                Hauptfenster.add_debug_log("Verbinde=" + verbinden + " Netzteil 1 (+),125 mit Netzteil 2 (-),128 über Schiene: " + 2);
+                gerate.dev_matrix.Set_Corsspoint(2, "U1_HI", verbinden);
+                gerate.dev_matrix.Set_Corsspoint(2, "U2_LO", verbinden);
+                Hauptfenster.add_debug_log("Verbinde=" + verbinden + " Netzteil 2 (+),127 mit Pruefling(InPin2),191 über Schiene: "+3 );
+                gerate.dev_matrix.Set_Corsspoint(3, "U2_HI", verbinden);
+                gerate.dev_matrix.Set_Corsspoint(3, "MO_IN_P2", verbinden);
                 spannung = prf_allg.get_paramter(43);
                 // Voltages are set before the channels are switched on, so the module never sees
                 // the previous values.
@@ -2073,11 +2062,11 @@ namespace Pruefsystem
                 prf_allg.warten(100, "");
                 gerate.dev_netzteil.PowerOn(1);
                 gerate.dev_netzteil.PowerOn(2);
-                Hauptfenster.add_debug_log("Verbinde="+ summer + " Netzteil(+),125 mit Pruefling(InPin1),190 über Schine: "+2 );
+                Hauptfenster.add_debug_log("Verbinde="+ verbinden + " Netzteil(+),125 mit Pruefling(InPin1),190 über Schine: "+2 );
                 // InPin1 is connected only after both channels are on. This order defines the
                 // power-up the first LED check observes.
-                gerate.dev_matrix.Set_Corsspoint(2, "U1_HI", summer);
-                gerate.dev_matrix.Set_Corsspoint(2, "MO_IN_P1", summer);
+                gerate.dev_matrix.Set_Corsspoint(2, "U1_HI", verbinden);
+                gerate.dev_matrix.Set_Corsspoint(2, "MO_IN_P1", verbinden);
                 //eyevision is activ
                 try
                 {
@@ -2128,18 +2117,18 @@ namespace Pruefsystem
                 set_spannung_dual(spannung);
                 prf_allg.warten(100," - bis Spannung stabil ist");
                 Hauptfenster.add_debug_log("Prüfling abschalten");
-                summer = false;
-                Hauptfenster.add_debug_log("Verbinde=" + summer + " Netzteil(+),125 mit Pruefling(InPin1),190 über Schine: " + 2);
-                gerate.dev_matrix.Set_Corsspoint(2, "U1_HI", summer);
-                gerate.dev_matrix.Set_Corsspoint(2, "MO_IN_P1", summer);
+                verbinden = false;
+                Hauptfenster.add_debug_log("Verbinde=" + verbinden + " Netzteil(+),125 mit Pruefling(InPin1),190 über Schine: " + 2);
+                gerate.dev_matrix.Set_Corsspoint(2, "U1_HI", verbinden);
+                gerate.dev_matrix.Set_Corsspoint(2, "MO_IN_P1", verbinden);
                 // 300 ms without InPin1 is the power interruption. The LED state after
                 // reconnecting is what step 19 checks.
                 prf_allg.warten(300, " - Prüfling L+ abschalten und einschalten");
                 Hauptfenster.add_debug_log("Prüfling einschalten");
-                summer = true;
-                Hauptfenster.add_debug_log("Verbinde=" + summer + " Netzteil(+),125 mit Pruefling(InPin1),190 über Schine: " + 2);
-                gerate.dev_matrix.Set_Corsspoint(2, "U1_HI", summer);
-                gerate.dev_matrix.Set_Corsspoint(2, "MO_IN_P1", summer);
+                verbinden = true;
+                Hauptfenster.add_debug_log("Verbinde=" + verbinden + " Netzteil(+),125 mit Pruefling(InPin1),190 über Schine: " + 2);
+                gerate.dev_matrix.Set_Corsspoint(2, "U1_HI", verbinden);
+                gerate.dev_matrix.Set_Corsspoint(2, "MO_IN_P1", verbinden);
                 pruefindex++;
                 pruefer_ergebnis_19 = false;
                 System.Threading.Thread.Sleep(prf_allg.get_toleranz(pruefindex).Item4);
@@ -2190,7 +2179,6 @@ namespace Pruefsystem
         private bool pruefung_8_0_0_Kalibrierung(bool einzelschritt)
         {
             int pruefindex = 21;
-            ListViewItem elb = new ListViewItem();
             double strom = prf_allg.get_paramter(33);
             double spannung = prf_allg.get_paramter(34);
             Hauptfenster.add_debug_log("pruefung_8_0_0_Kalibrierung: Setze Spannung:" + spannung + " und Strom:" + strom);
@@ -2259,10 +2247,10 @@ namespace Pruefsystem
                 byte[] daten_device_type = new byte[] { 0x0E };
                 // Switches the measuring mode to type E. For this step, the recorded value is
                 // whatever switch_mode returns.
-                double solla1 = prf_allg.switch_mode(daten_device_type, prf_allg.get_toleranz(pruefindex).Item4, 3);
+                double modus_e = prf_allg.switch_mode(daten_device_type, prf_allg.get_toleranz(pruefindex).Item4, 3);
 
 
-                erg.Add(prf_allg.add_pruefergebnis(pruefindex, solla1, ""));
+                erg.Add(prf_allg.add_pruefergebnis(pruefindex, modus_e, ""));
 
                 pruefindex++;
                 Hauptfenster.add_debug_log("Externe Vergleichstabelle PT1000");
@@ -2423,10 +2411,10 @@ namespace Pruefsystem
                 pruefindex++;
                 Hauptfenster.add_debug_log("Write DeviceTyp Typ R");
                 byte[] data_device_typeR = new byte[] { 0x0F };
-                double solla1R = prf_allg.switch_mode(data_device_typeR, prf_allg.get_toleranz(pruefindex).Item4, 3);
+                double modus_r = prf_allg.switch_mode(data_device_typeR, prf_allg.get_toleranz(pruefindex).Item4, 3);
 
 
-                erg.Add(prf_allg.add_pruefergebnis(pruefindex, solla1R, ""));
+                erg.Add(prf_allg.add_pruefergebnis(pruefindex, modus_r, ""));
                 pruefindex++;
                 prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, "");
  
@@ -2471,24 +2459,24 @@ namespace Pruefsystem
                 Hauptfenster.add_debug_log("Ergbnis: Zwischenspeicher Offset_0x63: " + BitConverter.ToString(data_0x63));
                 pruefindex = 42;
                 Hauptfenster.add_debug_log("Speichern der Offset-Werte in 0x63");
-                bool meins;
+                bool geschrieben;
                 // Offsets are written first, then gains, then the store command. Each write is
                 // recorded, so a failed write shows as its own step. The six bytes cover all three
                 // channels, and each buffer must be complete before it is written.
-                meins = prf_allg.write_io_link(0x63, 0, data_0x63);
-                erg.Add(prf_allg.add_pruefergebnis(pruefindex, meins, ""));
+                geschrieben = prf_allg.write_io_link(0x63, 0, data_0x63);
+                erg.Add(prf_allg.add_pruefergebnis(pruefindex, geschrieben, ""));
                 pruefindex++;
                 Hauptfenster.add_debug_log("Speichern der Gain-Werte in 0x66");
-                meins = prf_allg.write_io_link(0x66, 0, data_0x66);
-                erg.Add(prf_allg.add_pruefergebnis(pruefindex, meins, ""));
+                geschrieben = prf_allg.write_io_link(0x66, 0, data_0x66);
+                erg.Add(prf_allg.add_pruefergebnis(pruefindex, geschrieben, ""));
 
                 pruefindex++;
                 Hauptfenster.add_debug_log("Im Eeprom sichern");
                 byte[] data_0x61 = new byte[1] { 0xa5 };
                 // Writing 0xa5 to 0x61 is followed by a wait of this step's tmin. The log calls
                 // this saving to EEPROM. A reset during the wait can lose the new values.
-                meins = prf_allg.write_io_link(0x61, 0, data_0x61);
-                erg.Add(prf_allg.add_pruefergebnis(pruefindex, meins, ""));
+                geschrieben = prf_allg.write_io_link(0x61, 0, data_0x61);
+                erg.Add(prf_allg.add_pruefergebnis(pruefindex, geschrieben, ""));
                 prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, " bis Speicherung durchgeführt ist.");
 
                 prf_allg.pruefung_reset();
@@ -2521,7 +2509,7 @@ namespace Pruefsystem
             // between the set points. Example: set points 100 and 1300, measured 100.5 and 1301.7,
             // gives factor 1200 / 1201.2 ≈ 0.999. If both readings are equal, the divisor is zero
             // and the factor becomes infinite, which the range check rejects.
-            double adj_factor = (double)(Messpunkt2 - Messpunkt1) / (val1 - val);
+            double adj_factor = (Messpunkt2 - Messpunkt1) / (val1 - val);
             // The offset is what remains at the first set point after the factor is applied.
             // Example: 100 - 100.5 * 0.999 ≈ -0.40.
             double adj_offset = Messpunkt1 - val * adj_factor;
@@ -2554,7 +2542,7 @@ namespace Pruefsystem
             double val = -raw_value1 / (double)adc_gain * 0.0001430511474609375;
             double val1 = -raw_value2 / (double)adc_gain * 0.0001430511474609375;
             Hauptfenster.add_debug_log("berechnung: Messpunkt1: " + Messpunkt1 + " Messwert1: " + val + " Messpunkt2: " + Messpunkt2 + " Messwert2: " + val1);
-            double adj_factor = (double)(Messpunkt2 - Messpunkt1) / (val1 - val);
+            double adj_factor = (Messpunkt2 - Messpunkt1) / (val1 - val);
             double adj_offset = Messpunkt1 - val * adj_factor;
             if (adj_factor >= 1.01 || adj_factor <= 0.99) return false;
             else
@@ -2578,7 +2566,6 @@ namespace Pruefsystem
         private bool pruefung_9_0_0_Check_Kalibrierung(bool einzelschritt)
         {
             int pruefindex = 45;
-            ListViewItem elb = new ListViewItem();
 
             double strom = prf_allg.get_paramter(33);
             double spannung = prf_allg.get_paramter(34);
@@ -2663,14 +2650,14 @@ namespace Pruefsystem
                 pruefindex++;
                 prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, " bis Messung startet.");
                 Messwert = read_prozessdaten_value_in_Celius();
-                List<double> zeitpunkt = new List<double>();
+                List<double> messwerte = new List<double>();
                 // Reads 100 values 100 ms apart, about 10 s in total. Only the last value is
                 // recorded; the list of readings is not evaluated.
                 for (int z = 0; z < 100; z++)
                 {
                     Messwert = read_prozessdaten_value_in_Celius();
                     Thread.Sleep(100);
-                    zeitpunkt.Add(Messwert);
+                    messwerte.Add(Messwert);
                 }
                 erg.Add(prf_allg.add_pruefergebnis(pruefindex, Messwert, "°C"));
                 set_speise_ohm(false);
@@ -2715,8 +2702,8 @@ namespace Pruefsystem
                 byte[] data_device_type = new byte[] { 0x0E };
                 // The mode switch happens while the voltage is already applied, and the first
                 // reading follows after the next wait.
-                double a1a1 = prf_allg.switch_mode(data_device_type, prf_allg.get_toleranz(pruefindex).Item4, 3);
-                erg.Add(prf_allg.add_pruefergebnis(pruefindex, a1a1, ""));
+                double modus_e = prf_allg.switch_mode(data_device_type, prf_allg.get_toleranz(pruefindex).Item4, 3);
+                erg.Add(prf_allg.add_pruefergebnis(pruefindex, modus_e, ""));
                 pruefindex++;
                 prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4, " bis Messung startet.");
                 Messwert = read_prozessdaten_value_in_Celius();
@@ -2746,8 +2733,8 @@ namespace Pruefsystem
                 pruefindex++;
                 Hauptfenster.add_debug_log("Umschalten auf Type R");
                 byte[] data_device_typ = new byte[] { 0x0F };
-                double a1a1R = prf_allg.switch_mode(data_device_typ, prf_allg.get_toleranz(pruefindex).Item4, 3);
-                erg.Add(prf_allg.add_pruefergebnis(pruefindex, a1a1R, ""));
+                double modus_r = prf_allg.switch_mode(data_device_typ, prf_allg.get_toleranz(pruefindex).Item4, 3);
+                erg.Add(prf_allg.add_pruefergebnis(pruefindex, modus_r, ""));
                 // Type R is also written to 0x44 directly. After the reset below, 0x44 is read
                 // back, so this step must pass for that check to see 0x0F.
                 prf_allg.write_io_link(0x44, 0, data_device_typ);
