@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 
-using System.Collections;
 using System.Drawing;
 using System.Reflection;
 
@@ -805,7 +802,7 @@ namespace Pruefsystem
         /// </summary>
         public static int IntFromArray(byte[] value)
         {
-            int valueref = (int)((sbyte)value[0]);
+            int valueref = (sbyte)value[0];
             valueref <<= 8;
             valueref |= value[1];
             return valueref;
@@ -816,7 +813,7 @@ namespace Pruefsystem
         /// </summary>
         public static double get_AnalogFromS7_U_Bi(int value)
         {
-            return (double)value / (10.0 * 27648.0 / 100.0);
+            return value / (10.0 * 27648.0 / 100.0);
         }
         public static double get_AnalogFromS7_U_Bi(byte[] value)
         {
@@ -828,7 +825,7 @@ namespace Pruefsystem
         }
         public static double get_AnalogFromS7_U_Uni(int value)
         {
-            return (double)value / 2730.58333;
+            return value / 2730.58333;
         }
         public static double get_AnalogFromS7_U_Uni(byte[] value)
         {
@@ -841,7 +838,7 @@ namespace Pruefsystem
 
         public static double get_AnalogFromS7_I_full(int value)
         {
-            return (double)value / 1382.4;
+            return value / 1382.4;
         }
         public static double get_AnalogFromS7_I_full(byte[] value)
         {
@@ -853,7 +850,7 @@ namespace Pruefsystem
         }
         public static double get_AnalogFrom_RAW_I(int value)
         {
-            return (double)value / 1266.9906666;
+            return value / 1266.9906666;
         }
         public static double get_AnalogFrom_RAW_I(byte[] value)
         {
@@ -871,7 +868,7 @@ namespace Pruefsystem
         /// </summary>
         public static double get_AnalogFromS7_I_hi(int value)
         {
-            return (double)value / 1728.0 + 4;
+            return value / 1728.0 + 4;
         }
         public static double get_AnalogFromS7_I_hi(byte[] value)
         {
@@ -883,7 +880,7 @@ namespace Pruefsystem
         }
         public static double get_AnalogFrom_RAW_U(int value)
         {
-            return (double)value / 2730.583333;
+            return value / 2730.583333;
         }
         public static double get_AnalogFrom_RAW_U(byte[] value)
         {
@@ -901,9 +898,8 @@ namespace Pruefsystem
             gerate.dev_IOlink.ProcessData(null, out data);
 
             int Value = IntFromArray(data);
-            int value_32bit = Value;
             
-            return value_32bit;
+            return Value;
         }
         /// <summary>
         /// The process value is in tenths of a degree by default, so 253 counts give 25.3 °C.
@@ -929,7 +925,6 @@ namespace Pruefsystem
         /// </summary>
         int read_aux_adc_raw_value()
         {
-            byte[] data = new byte[0];
             Hauptfenster.add_debug_log("Lese read_aux_adc_raw_value");
             byte[] daten = new byte[4];
             gerate.dev_IOlink.ReadDeviceData(0x93, 0x2, out daten);
@@ -968,7 +963,6 @@ namespace Pruefsystem
 
         int read_main_adc_raw_value()
         {
-            byte[] data = new byte[0];
             Hauptfenster.add_debug_log("Lese read_main_adc_raw_value");
             byte[] daten = new byte[4];
             gerate.dev_IOlink.ReadDeviceData(0x93, 0x1, out daten);
@@ -1722,8 +1716,7 @@ namespace Pruefsystem
                 //--Modul Diagnose---Daten einlesen
                 byte[] daten8 = new byte[2];
                 gerate.dev_IOlink.ReadDeviceData(0x12, 0x0, out daten8);
-                String x12 = System.Text.Encoding.Default.GetString(daten8);
-                string result12 = x12.ToString();
+                string result12 = System.Text.Encoding.Default.GetString(daten8);
                 ListViewItem item = new ListViewItem();
                 item.Text = "ModuleDiagnose Produktart";
                 item.SubItems.Add("....RTD.....");
@@ -1765,13 +1758,12 @@ namespace Pruefsystem
 
 
 
-                if (artikel_geweahlt.modul_type == 18 || artikel_geweahlt.modul_type == 19)
+                if (artikel_geweahlt.modul_type == (int)Modul_typ.MIRAQ_RTD_In || artikel_geweahlt.modul_type == (int)Modul_typ.MIRAQ_RTD_Out)
                 {
                     prf_allg.factorymode_open(10);
                     byte[] daten22 = new byte[2];
                     gerate.dev_IOlink.ReadDeviceData(0x12, 0x0, out daten22);
-                    String x122 = System.Text.Encoding.Default.GetString(daten22);
-                    string result122 = x122.ToString();
+                    string result122 = System.Text.Encoding.Default.GetString(daten22);
 
                     ListViewItem item2 = new ListViewItem();
                     item2.Text = "ModuleDiagnose Produktname";
@@ -1853,7 +1845,7 @@ namespace Pruefsystem
             {
                 bool Ergebnis = prf_allg.factorymode_open(1000);
 
-                if (artikel_geweahlt.modul_type == 18 || artikel_geweahlt.modul_type == 19)
+                if (artikel_geweahlt.modul_type == (int)Modul_typ.MIRAQ_RTD_In || artikel_geweahlt.modul_type == (int)Modul_typ.MIRAQ_RTD_Out)
                 {
                     prf_allg.schreibe_moduldaten_allg();
                 }
@@ -2017,11 +2009,11 @@ namespace Pruefsystem
                 set_speise_ohm(true, true, true, true);
         
                 //0x48 = Besondere einstellung 4-Leiter Messung
-                byte[] daten_0x65 = new byte[1] { 0x02 };
-                // 0x48=2 selects 4-wire measurement, and 0x48=1 selects 3-wire (line 1943). The
+                byte[] vierleiter_0x48 = new byte[1] { 0x02 };
+                // 0x48=2 selects 4-wire measurement, and 0x48=1 selects 3-wire (below). The
                 // calibrator output is enabled again afterward because set_speise_ohm turns it
                 // off.
-                prf_allg.write_io_link(0x48, 0x0, daten_0x65);
+                prf_allg.write_io_link(0x48, 0x0, vierleiter_0x48);
                 gerate.dev_kalibrator.setOutputEnable();
                 prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4);
              
@@ -2067,8 +2059,8 @@ namespace Pruefsystem
                 gerate.dev_kalibrator.setOutputEnable();
                 Hauptfenster.add_debug_log("Umschalten auf 3-Leiter Messung");
                 //0x48 = Besondere einstellung 3-Leiter Messung
-                byte[] daten_0x653 = new byte[1] { 0x01 };
-                prf_allg.write_io_link(0x48, 0x0, daten_0x653);
+                byte[] dreileiter_0x48 = new byte[1] { 0x01 };
+                prf_allg.write_io_link(0x48, 0x0, dreileiter_0x48);
 
                 byte[] data5 = new byte[4];
                 prf_allg.warten(prf_allg.get_toleranz(pruefindex).Item4);
@@ -2402,22 +2394,22 @@ namespace Pruefsystem
 
 
 
-                bool X = true;
-                Hauptfenster.add_debug_log("Verbinde=" + X + " Netzteil(-),126 mit IOMaster(-),187 über Schine: " + 1.ToString());
+                bool verbinden = true;
+                Hauptfenster.add_debug_log("Verbinde=" + verbinden + " Netzteil(-),126 mit IOMaster(-),187 über Schine: " + 1.ToString());
 
-                gerate.dev_matrix.Set_Corsspoint(1, "U1_LO", X);
-                gerate.dev_matrix.Set_Corsspoint(1, "Master_LO", X);
+                gerate.dev_matrix.Set_Corsspoint(1, "U1_LO", verbinden);
+                gerate.dev_matrix.Set_Corsspoint(1, "Master_LO", verbinden);
 
 
                 
-                Hauptfenster.add_debug_log("Verbinde=" + X + " Netzteil 1 (+),125 mit Netzteil 2 (-),128 über Schine: " + 2.ToString());
+                Hauptfenster.add_debug_log("Verbinde=" + verbinden + " Netzteil 1 (+),125 mit Netzteil 2 (-),128 über Schine: " + 2.ToString());
 
-                gerate.dev_matrix.Set_Corsspoint(2, "U1_HI", X);
-                gerate.dev_matrix.Set_Corsspoint(2, "U2_LO", X);
-                Hauptfenster.add_debug_log("Verbinde=" + X + " Netzteil 2 (+),127 mit Pruefling(InPin2),191 über Schine: " + 3.ToString());
+                gerate.dev_matrix.Set_Corsspoint(2, "U1_HI", verbinden);
+                gerate.dev_matrix.Set_Corsspoint(2, "U2_LO", verbinden);
+                Hauptfenster.add_debug_log("Verbinde=" + verbinden + " Netzteil 2 (+),127 mit Pruefling(InPin2),191 über Schine: " + 3.ToString());
 
-                gerate.dev_matrix.Set_Corsspoint(3, "U2_HI", X);
-                gerate.dev_matrix.Set_Corsspoint(3, "MO_IN_P2", X);
+                gerate.dev_matrix.Set_Corsspoint(3, "U2_HI", verbinden);
+                gerate.dev_matrix.Set_Corsspoint(3, "MO_IN_P2", verbinden);
                 spannung = prf_allg.get_paramter(66);
                 set_spannung_dual(spannung);
 
@@ -2426,11 +2418,11 @@ namespace Pruefsystem
                 gerate.dev_netzteil.PowerOn(1);
                 gerate.dev_netzteil.PowerOn(2);
 
-                Hauptfenster.add_debug_log("Verbinde=" + X + " Netzteil(+),125 mit Pruefling(InPin1),190 über Schine: " + 2.ToString());
+                Hauptfenster.add_debug_log("Verbinde=" + verbinden + " Netzteil(+),125 mit Pruefling(InPin1),190 über Schine: " + 2.ToString());
 
-                gerate.dev_matrix.Set_Corsspoint(2, "U1_HI", X);
+                gerate.dev_matrix.Set_Corsspoint(2, "U1_HI", verbinden);
 
-                gerate.dev_matrix.Set_Corsspoint(2, "MO_IN_P1", X);
+                gerate.dev_matrix.Set_Corsspoint(2, "MO_IN_P1", verbinden);
 
                 try
                 {
