@@ -1,6 +1,3 @@
-using System.Windows.Forms;
-
-
 namespace Pruefsystem
 {
     /// <summary>

@@ -1,8 +1,6 @@
 using System;
-using System.Linq;
 using System.Text;
 using DeviceLib;
-using System.Threading;
 
 namespace Pruefsystem
 {
@@ -101,7 +99,6 @@ namespace Pruefsystem
             pid[pid.Length - 1] = 0; //endbyte
 
             snr[snr.Length - 1] = 0; //endbyte
-            char[] mb = new char[2];
             ME.Test.IO_Link_Adapter.Authentification auth = new ME.Test.IO_Link_Adapter.Authentification();
             char[] data1 = Encoding.ASCII.GetString(pid).ToCharArray();
             char[] data2 = Encoding.ASCII.GetString(snr).ToCharArray();
@@ -144,7 +141,7 @@ namespace Pruefsystem
                 // which run in this order with pauses in between.
                 setFactoryMode(iolink, null);
                 System.Threading.Thread.Sleep(1000);
-                bool ffff = istEntriegelt(iolink);
+                bool entriegelt = istEntriegelt(iolink);
                 // Sixteen bytes: the pair 0x80, 0x00 repeated eight times.
                 byte[] reset = new byte[] { 0x80, 0x00, 0x80, 0x00, 0x80, 0x00, 0x80, 0x00, 0x80, 0x00, 0x80, 0x00, 0x80, 0x00, 0x80, 0x00 };
                 byte[] data = new byte[] { 0, 0, 0, 0, 0, 0, 0, 0 };

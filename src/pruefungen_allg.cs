@@ -1,13 +1,8 @@
 using System;
-using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.IO;
-using System.Data.SqlClient;
 using ME.Test.IO_Link_Adapter;
-using Npgsql;
 using System.Text;
 
 
@@ -286,15 +281,14 @@ namespace Pruefsystem
         /// </summary>
         void lade_toleranzen()
         {
-            // The numeric ranges 7–11 and 2–6 depend on the values of Modul_typ.
             if ((artikel_geweahlt.modul_type == (int)Modul_typ.Allg_Modul_Io_Link_In) ||
-                ((artikel_geweahlt.modul_type >= 7) && (artikel_geweahlt.modul_type <= 11)))
+                ((artikel_geweahlt.modul_type >= (int)gl.enum_dev_type.FT_AIN_Multi) && (artikel_geweahlt.modul_type <= (int)gl.enum_dev_type.FT_AIN_4_20mA)))
             {
                 toleranzen = System.IO.File.ReadAllLines(Hauptfenster.config_dir + "pruef_config_io_link_in.shsw", Encoding.Default);
                 re_abgleich = System.IO.File.ReadAllLines(Hauptfenster.config_dir + "pruef_config_io_link_abgleich.shsw", Encoding.Default);
             }
             else if ((artikel_geweahlt.modul_type == (int)Modul_typ.Allg_Modul_Io_Link_Out) ||
-                     ((artikel_geweahlt.modul_type >= 2) && (artikel_geweahlt.modul_type <= 6)))
+                     ((artikel_geweahlt.modul_type >= (int)gl.enum_dev_type.FT_AOUT_Multi) && (artikel_geweahlt.modul_type <= (int)gl.enum_dev_type.FT_AOUT_4_20mA)))
             {
                 toleranzen = System.IO.File.ReadAllLines(Hauptfenster.config_dir + "pruef_config_io_link_out.shsw", Encoding.Default);
                 re_abgleich = System.IO.File.ReadAllLines(Hauptfenster.config_dir + "pruef_config_io_link_abgleich.shsw", Encoding.Default);
@@ -646,7 +640,7 @@ namespace Pruefsystem
 
         public bool write_io_link(int index, int subindex, byte[] daten)
         {
-            int try_x = 4;
+            int versuche = 4;
             int retrys = 0;
             string fehler = "";
             
@@ -654,7 +648,7 @@ namespace Pruefsystem
             // There are at most four attempts. After each failed one, the master is disconnected,
             // reconnected and waited for before the next try. If all four fail, the text of the
             // last exception is thrown.
-            while(try_x > 0) { 
+            while(versuche > 0) { 
 
                 Hauptfenster.add_debug_log("Allg. Write_io_link() Daten;:\t Retrys: \"" + retrys.ToString() + "\" Index: \"" + index.ToString() + "\" Subindex: \"" + subindex.ToString() + "\" Daten: \"" + BitConverter.ToString(daten) + "\"");
                 try
@@ -698,7 +692,7 @@ namespace Pruefsystem
                         }
                         Hauptfenster.add_debug_log("Allg. Write_io_link() FEHLER - ..... Warte auf Bereitschaft - Fertig");
                 }
-                try_x--;
+                versuche--;
             }
             throw new Exception(fehler);
         }
@@ -709,7 +703,7 @@ namespace Pruefsystem
         /// This is the time of the last successful write_io_link. The constructor resets it to
         /// DateTime.MinValue, so the first write does not wait.
         /// </summary>
-        private new DateTime last_write; 
+        private DateTime last_write; 
 
         public void schreibe_moduldaten_allg()
         {
@@ -842,10 +836,10 @@ namespace Pruefsystem
                     Hauptfenster.add_debug_log(" Prüfe FactoryMode");
                     // The SpecificTag is written with factory mode closed. If the module was
                     // unlocked beforehand, it is closed first and unlocked again afterwards.
-                    bool modeOpen_x = istEntriegelt();
-                    Hauptfenster.add_debug_log(" Prüfe FactoryMode: \t" + modeOpen_x.ToString());
+                    bool entriegelt = istEntriegelt();
+                    Hauptfenster.add_debug_log(" Prüfe FactoryMode: \t" + entriegelt.ToString());
                      
-                    if(modeOpen_x)
+                    if(entriegelt)
                         factorymode_close();
 
                     Hauptfenster.add_debug_log("Schreibe modul_SpecificTag RAW: \t" + this.artikel_geweahlt.modul_SpecificTag);
@@ -853,7 +847,7 @@ namespace Pruefsystem
                         throw new Exception("write_moduldaten 0x18 fehlgeschlagen");
                     add_preufergebnis("Schreibe modul_SpecificTag 0x18: \t" + this.artikel_geweahlt.modul_SpecificTag, "", "", "ok", true);
 
-                    if(modeOpen_x)
+                    if(entriegelt)
                        factorymode_open();
                     Hauptfenster.add_debug_log("Ende");
                     return true;
@@ -1164,7 +1158,7 @@ namespace Pruefsystem
                     retry--;
                     setFactoryMode();
                     System.Threading.Thread.Sleep(1000);
-                    bool OpenMode_x = istEntriegelt();
+                    bool entriegelt = istEntriegelt();
 
                     // These reads are for logging only. The values are overwritten before the
                     // comparison.
@@ -1232,7 +1226,7 @@ namespace Pruefsystem
 
             // The parameter hard sets the local that guards the power-cycle block. The parameter
             // werkseinstellungen guards the write to register 0x02.
-            bool werkseinstellungen_bool = hard;
+            bool hard_bool = hard;
             bool soft_bool  = soft;
 
             // The loop repeats only through the continue in the readiness handler. Every other
@@ -1265,7 +1259,7 @@ namespace Pruefsystem
                         Hauptfenster.add_debug_log("reset_device() Software Reset -> fertig");
                     }
                     //------------------------------------------------
-                    if (werkseinstellungen_bool)
+                    if (hard_bool)
                     {
                         Hauptfenster.add_debug_log("reset_device() Hardware Reset -> Schalte Spannung Prüefling aus");
                         Hauptfenster.add_debug_log("reset_device() Reset Master");
@@ -1348,7 +1342,7 @@ namespace Pruefsystem
                                 retry--;
                                 werkseinstellungen = false;
                                 soft_bool = false;
-                                werkseinstellungen_bool = true;
+                                hard_bool = true;
 
                                 continue;
                             }
@@ -1492,13 +1486,13 @@ namespace Pruefsystem
                     System.Threading.Thread.Sleep(500);
 
                     Hauptfenster.add_debug_log("LED Reconnect");
-                    bool connect_erg_x = gerate.dev_led_eye.eyeVision_connect();
+                    bool verbunden = gerate.dev_led_eye.eyeVision_connect();
                     System.Threading.Thread.Sleep(500);
 
-                    if (connect_erg_x == false)
+                    if (verbunden == false)
                     {
 
-                        MessageBox.Show("Fehler in Funktion: gerate.dev_led.eyeVision_connect() Antwort: " + connect_erg_x.ToString(), "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("Fehler in Funktion: gerate.dev_led.eyeVision_connect() Antwort: " + verbunden.ToString(), "Interner Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
                 }
@@ -1555,25 +1549,25 @@ namespace Pruefsystem
             System.Threading.Thread.Sleep(200);
 
             gerate.dev_led_shsw.led_start();
-            int Temp_int = 0;
+            int led_anzahl = 0;
             // This waits until the tester reports at least two LEDs. There is no timeout.
-            while (Temp_int < 2)
+            while (led_anzahl < 2)
             {
-                gerate.dev_led_shsw.check_LED_anzahl(out Temp_int);
+                gerate.dev_led_shsw.check_LED_anzahl(out led_anzahl);
                 System.Threading.Thread.Sleep(500);
             }
             string[] LED_farbe_erg = new string[100];
 
             string LED_farbe_str = "";
-            int port_x = 0;
+            int port = 0;
             // The port is chosen by "V24" or "V26" in the colour text. If both appear, V26 wins.
             // If neither appears, port 0 is used.
             if (LED_farbe.ToUpper().Contains("V24"))
-                port_x = (int)Led_switch_to.v24;
+                port = (int)Led_switch_to.v24;
             if (LED_farbe.ToUpper().Contains("V26"))
-                port_x = (int)Led_switch_to.v26;
+                port = (int)Led_switch_to.v26;
 
-            erg = gerate.dev_led_shsw.check_LED(port_x,out LED_farbe_erg, out LED_farbe_str);
+            erg = gerate.dev_led_shsw.check_LED(port,out LED_farbe_erg, out LED_farbe_str);
 
             
             // The tester's own result is discarded. Only the colour names below decide the
@@ -1710,7 +1704,6 @@ namespace Pruefsystem
             productSerialNumber[productSerialNumber.Length - 1] = 0x00;
 
 
-            char[] chArray = new char[2];
             Authentification authentification = new Authentification();
             char[] chars_x = System.Text.Encoding.ASCII.GetString(productCode).ToCharArray();
             char[] chars_y = System.Text.Encoding.ASCII.GetString(productSerialNumber).ToCharArray();
@@ -1780,7 +1773,7 @@ namespace Pruefsystem
                     retry--;
                     setFactoryMode();
                     System.Threading.Thread.Sleep(1000);
-                    bool OpenMode_x = istEntriegelt();
+                    bool entriegelt = istEntriegelt();
 
                     byte[] msg = new byte[2];
                     gerate.dev_IOlink.ReadDeviceData(0x65, 0x00, out msg);
@@ -1811,7 +1804,7 @@ namespace Pruefsystem
                     reset_device(false, true, false, 3, 4);
                     //------------------------------------------------
 
-                    OpenMode_x = factorymode_open(get_toleranz(14).Item4);
+                    entriegelt = factorymode_open(get_toleranz(14).Item4);
 
                     gerate.dev_IOlink.ReadDeviceData(0x65, 0x00, out _read_enc_ch1);
                     Hauptfenster.add_debug_log("abgleich_reset_fdactory() Nach Reset - ReadDeviceData(0x65, 0x0, \t" + BitConverter.ToString(_read_enc_ch1));
