@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
-using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using System.Globalization;
-using System.IO;
 using System.Reflection;
-using System.Security.Policy;
 
 
 
@@ -551,15 +546,15 @@ namespace Pruefsystem
             {
                 Hauptfenster.add_debug_log("Überprüfung nach Prägung - Modultyp: " + artikel_geweahlt.modul_type.ToString());
                 bool erg = false;
-                if (artikel_geweahlt.modul_type == 12)
+                if (artikel_geweahlt.modul_type == (int)Modul_typ.ISHW_IO_Link_Out)
                 {
                   erg= pruefung_4_x_x_Ueberpruefung_UOUT_FULL(einzelschritt) && pruefung_4_x_x_Ueberpruefung_UOUT_HI(einzelschritt) && pruefung_5_x_x_Ueberpruefung_IOUT_FULL(einzelschritt) && pruefung_5_x_x_Ueberpruefung_IOUT_HI(einzelschritt);
                 }
-                else if (artikel_geweahlt.modul_type == 13)
+                else if (artikel_geweahlt.modul_type == (int)Modul_typ.ISHW_IO_Link_In)
                 {
                     erg = pruefung_4_x_x_Ueberpruefung_Uin_FULL(einzelschritt) && pruefung_4_x_x_Ueberpruefung_Uin_HI(einzelschritt) && pruefung_5_x_x_Ueberpruefung_Iin_FULL(einzelschritt) && pruefung_5_x_x_Ueberpruefung_Iin_HI(einzelschritt);
                 }
-                else if (artikel_geweahlt.modul_type == 14)
+                else if (artikel_geweahlt.modul_type == (int)Modul_typ.ISHW_IO_Link_Pf_In)
                 {
                     erg = pruefung_4_x_x_Ueberpruefung_Uin_FULL(einzelschritt) && pruefung_4_x_x_Ueberpruefung_Uin_HI(einzelschritt) && pruefung_5_x_x_Ueberpruefung_Iin_FULL(einzelschritt) && pruefung_5_x_x_Ueberpruefung_Iin_HI(einzelschritt);
                 }
@@ -795,7 +790,7 @@ namespace Pruefsystem
             Double mittelwert = 0.0;
             for (int i1 = 0; i1 < anzahl; i1++)
             {
-                Double wert = gerate.dev_multimerter.get_spannung_DC((Double)range, 0);
+                Double wert = gerate.dev_multimerter.get_spannung_DC(range, 0);
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(OUT_SW_r_spann_wait);
                 // The first reading after switching is discarded, so only anzahl - 1 readings go
@@ -1948,9 +1943,9 @@ namespace Pruefsystem
             {
                 System.Threading.Thread.Sleep(prf_allg.get_toleranz(6).Item4);
                 prf_allg.factorymode_close();
-                Boolean tresa =  prf_allg.istEntriegelt();
+                Boolean entriegelt =  prf_allg.istEntriegelt();
 
-                    return prf_allg.add_pruefergebnis(12, !tresa, "");
+                    return prf_allg.add_pruefergebnis(12, !entriegelt, "");
                 
             }
             catch (System.Exception exef)
@@ -2135,7 +2130,7 @@ namespace Pruefsystem
                     }
                     catch (System.Exception exec)
                     {
-                        string fff = exec.Message;
+                        string meldung = exec.Message;
                         // A write failure is recorded as result 0 under step 19 and does not throw
                         // out of the method.
                         erg.Add(prf_allg.add_pruefergebnis(19, 0, ""));
@@ -2509,7 +2504,7 @@ namespace Pruefsystem
                         }
                     }
 
-                    bool em = prf_allg.istEntriegelt();
+                    bool entriegelt = prf_allg.istEntriegelt();
                     //-10...10
                    Hauptfenster.add_debug_log("WriteDeviceData -10..10V");
                     byte[] cmd_modus_norm = new byte[] { 0x02 };
@@ -2535,7 +2530,7 @@ namespace Pruefsystem
 
                 
                     erg.Add(prf_allg.add_pruefergebnis(17, 1, ""));
-                    em = prf_allg.istEntriegelt();
+                    entriegelt = prf_allg.istEntriegelt();
 
                     Hauptfenster.add_debug_log("Kalibrator U=1V");
                     gerate.dev_kalibrator.setSpannungAusgang(1);
@@ -2558,16 +2553,16 @@ namespace Pruefsystem
                     //KALIBRATOR OFF
 
                     gerate.dev_kalibrator.setOutputDisable();
-                    em = prf_allg.istEntriegelt();
+                    entriegelt = prf_allg.istEntriegelt();
 
 
 
-                    ME.Test.IO_Link_Adapter.AnalogIn analogout = new ME.Test.IO_Link_Adapter.AnalogIn();
+                    ME.Test.IO_Link_Adapter.AnalogIn analogin = new ME.Test.IO_Link_Adapter.AnalogIn();
                     UInt16 adjustlowervalue;
                     Int16 adjustuppervalue;
                     // Nominal points in RAW counts: 1 V gives 2730 and 9 V gives 24575. The
                     // measured means are converted back to counts in the same way.
-                    analogout.CalcAdjustBipolarVoltage(get_RAWFromAnalog_U(1), get_RAWFromAnalog_U(9), get_RAWFromAnalog_U(spannung_ist_hi), get_RAWFromAnalog_U(spannung_ist_norm), out adjustlowervalue, out adjustuppervalue);
+                    analogin.CalcAdjustBipolarVoltage(get_RAWFromAnalog_U(1), get_RAWFromAnalog_U(9), get_RAWFromAnalog_U(spannung_ist_hi), get_RAWFromAnalog_U(spannung_ist_norm), out adjustlowervalue, out adjustuppervalue);
 
                     try
                     {
@@ -2589,7 +2584,7 @@ namespace Pruefsystem
                 {
 
                     System.Threading.Thread.Sleep(prf_allg.get_toleranz(25).Item4);
-                    bool em = prf_allg.istEntriegelt();
+                    bool entriegelt = prf_allg.istEntriegelt();
                     erg.Add(prf_allg.add_pruefergebnis(27, prf_allg.istEntriegelt(), ""));
 
                     Hauptfenster.add_debug_log("WriteDeviceData 0..10V");
@@ -2632,10 +2627,10 @@ namespace Pruefsystem
                     //KALIBRATOR OFF
                     gerate.dev_kalibrator.setOutputDisable();
 
-                    ME.Test.IO_Link_Adapter.AnalogIn analogout = new ME.Test.IO_Link_Adapter.AnalogIn();
+                    ME.Test.IO_Link_Adapter.AnalogIn analogin = new ME.Test.IO_Link_Adapter.AnalogIn();
                     UInt16 adjustlowervalue;
                     Int16 adjustuppervalue;
-                    analogout.CalcAdjustUnipolarVoltage(get_RAWFromAnalog_U(1), get_RAWFromAnalog_U(9), get_RAWFromAnalog_U(spannung_ist_hi), get_RAWFromAnalog_U(spannung_ist_norm), out adjustlowervalue, out adjustuppervalue);
+                    analogin.CalcAdjustUnipolarVoltage(get_RAWFromAnalog_U(1), get_RAWFromAnalog_U(9), get_RAWFromAnalog_U(spannung_ist_hi), get_RAWFromAnalog_U(spannung_ist_norm), out adjustlowervalue, out adjustuppervalue);
 
 
                     try
@@ -2770,13 +2765,13 @@ namespace Pruefsystem
 
                        
 
-                        ME.Test.IO_Link_Adapter.AnalogIn analogout = new ME.Test.IO_Link_Adapter.AnalogIn();
+                        ME.Test.IO_Link_Adapter.AnalogIn analogin = new ME.Test.IO_Link_Adapter.AnalogIn();
                         UInt16 adjustlowervalue;
                         Int16 adjustuppervalue;
                         Hauptfenster.add_debug_log("abgleich.CalcAdjustCompleteCurrent: " + get_RAW_FromAnalog_I(2).ToString() + " " + get_RAW_FromAnalog_I(18).ToString() + " " + erg_messung.Item2.ToString() + " " + erg_messung_2.Item2.ToString()); 
                         // 2 mA gives 2533 RAW counts and 18 mA gives 22805. They are compared with
                         // the truncated integer means read at those calibrator currents.
-                        analogout.CalcAdjustCompleteCurrent(get_RAW_FromAnalog_I(2), get_RAW_FromAnalog_I(18), erg_messung.Item2, erg_messung_2.Item2, out adjustlowervalue, out adjustuppervalue);
+                        analogin.CalcAdjustCompleteCurrent(get_RAW_FromAnalog_I(2), get_RAW_FromAnalog_I(18), erg_messung.Item2, erg_messung_2.Item2, out adjustlowervalue, out adjustuppervalue);
 
                                 try
                         {
@@ -2797,7 +2792,7 @@ namespace Pruefsystem
 
                   
                         System.Threading.Thread.Sleep(prf_allg.get_toleranz(49).Item4);
-                        bool istero = prf_allg.istEntriegelt();
+                        bool entriegelt = prf_allg.istEntriegelt();
                         erg.Add(prf_allg.add_pruefergebnis(49, prf_allg.istEntriegelt(), ""));
 
                         //abgleich auf 4..20mA 
@@ -2842,14 +2837,14 @@ namespace Pruefsystem
 
 
 
-                        ME.Test.IO_Link_Adapter.AnalogIn analogout = new ME.Test.IO_Link_Adapter.AnalogIn();
+                        ME.Test.IO_Link_Adapter.AnalogIn analogin = new ME.Test.IO_Link_Adapter.AnalogIn();
                         Hauptfenster.add_debug_log("abgleich.CalcAdjustHigherCurrent: " + get_RAW_FromAnalog_I(5.6).ToString() + " " + get_RAW_FromAnalog_I(18.4).ToString() + " " + gemessen_norm_1.Item2.ToString() + " " + gemessen_norm_2.Item2.ToString());
                         
                         UInt16 adjustlowervalue;
                         Int16 adjustuppervalue;
 
                         // 5.6 mA gives 7095 counts and 18.4 mA gives 23312.
-                        analogout.CalcAdjustHigherCurrent(get_RAW_FromAnalog_I(5.6), get_RAW_FromAnalog_I(18.4), gemessen_norm_1.Item2, gemessen_norm_2.Item2, out adjustlowervalue, out adjustuppervalue);
+                        analogin.CalcAdjustHigherCurrent(get_RAW_FromAnalog_I(5.6), get_RAW_FromAnalog_I(18.4), gemessen_norm_1.Item2, gemessen_norm_2.Item2, out adjustlowervalue, out adjustuppervalue);
 
                         try
                         {
@@ -2893,7 +2888,7 @@ namespace Pruefsystem
         private bool pruefung_6_Messaufbau_Temperatur(bool einzelschritt)
         {
             int pruefnumer = 0;
-            if ((artikel_geweahlt.modul_type == 16) || (artikel_geweahlt.modul_type == 17) || (artikel_geweahlt.modul_type == 13) || (artikel_geweahlt.modul_type == 14))
+            if ((artikel_geweahlt.modul_type == (int)Modul_typ.ISHW_IO_Link_Wand_Out) || (artikel_geweahlt.modul_type == (int)Modul_typ.ISHW_IO_Link_Pf_Out_2ch) || (artikel_geweahlt.modul_type == (int)Modul_typ.ISHW_IO_Link_In) || (artikel_geweahlt.modul_type == (int)Modul_typ.ISHW_IO_Link_Pf_In))
                 pruefnumer = 59;
             else
                 return true;
@@ -3064,10 +3059,9 @@ namespace Pruefsystem
                 Byte[] speichern_cmd_n = new Byte[2];
                 gerate.dev_IOlink.ReadDeviceData(0x12, 0, out speichern_cmd_n);
                 string name= System.Text.Encoding.Default.GetString(speichern_cmd_n);
-                string text = name.ToString();
-                item.SubItems.Add(text);
+                item.SubItems.Add(name);
 
-                if (text.Contains("FAILSAFE"))
+                if (name.Contains("FAILSAFE"))
                 {               
                     item.BackColor = Color.Violet;
                     prf_allg.einzelpruefung_add(item);
@@ -3082,7 +3076,7 @@ namespace Pruefsystem
                     prf_allg.einzelpruefung_add(item);
                 }
 
-                if ((artikel_geweahlt.modul_type == 15) || (artikel_geweahlt.modul_type == 16) || (artikel_geweahlt.modul_type == 17))
+                if ((artikel_geweahlt.modul_type == (int)Modul_typ.ISHW_IO_Link_Pf_Out) || (artikel_geweahlt.modul_type == (int)Modul_typ.ISHW_IO_Link_Wand_Out) || (artikel_geweahlt.modul_type == (int)Modul_typ.ISHW_IO_Link_Pf_Out_2ch))
                 {
                     prf_allg.factorymode_open(10);
 
@@ -3166,28 +3160,28 @@ namespace Pruefsystem
                 // Device_ID
                 if ((re_abgleich==true)&&(all == false))
                 {
-                    Byte[] dacapo = null;
+                    Byte[] geraetetyp = null;
                     // Uses Hauptfenster.modul_typ here, while other checks use
                     // artikel_geweahlt.modul_type. Both have to agree for the branches to match.
-                    if (Hauptfenster.modul_typ ==12)
+                    if (Hauptfenster.modul_typ ==(int)Modul_typ.ISHW_IO_Link_Out)
                     {
-                        dacapo = new Byte[] { 10 };
-                        Hauptfenster.add_debug_log("Reabgleich DeviceType 0x68 für HFT Output AOUT: " + BitConverter.ToString(dacapo));
-                    }else if (Hauptfenster.modul_typ == 13 || Hauptfenster.modul_typ == 14)
+                        geraetetyp = new Byte[] { 10 };
+                        Hauptfenster.add_debug_log("Reabgleich DeviceType 0x68 für HFT Output AOUT: " + BitConverter.ToString(geraetetyp));
+                    }else if (Hauptfenster.modul_typ == (int)Modul_typ.ISHW_IO_Link_In || Hauptfenster.modul_typ == (int)Modul_typ.ISHW_IO_Link_Pf_In)
                     {
-                        dacapo = new Byte[] { 5 };
-                        Hauptfenster.add_debug_log("Reabgleich DeviceType 0x68 für HFT INPUT AIN: " + BitConverter.ToString(dacapo));
+                        geraetetyp = new Byte[] { 5 };
+                        Hauptfenster.add_debug_log("Reabgleich DeviceType 0x68 für HFT INPUT AIN: " + BitConverter.ToString(geraetetyp));
                     }
                     else
                     {
-                        dacapo = artikel_geweahlt.modul_DeviceType;
-                        Hauptfenster.add_debug_log("Fehler Reabgleich DeviceType 0x68  für unbekanntes Modul!!" + BitConverter.ToString(dacapo));
+                        geraetetyp = artikel_geweahlt.modul_DeviceType;
+                        Hauptfenster.add_debug_log("Fehler Reabgleich DeviceType 0x68  für unbekanntes Modul!!" + BitConverter.ToString(geraetetyp));
                     }
-                    Hauptfenster.add_debug_log("Schreibe DeviceType 0x68: " + BitConverter.ToString(dacapo));
-                    prf_allg.write_io_link(104, 0, dacapo);
-                    prf_allg.add_preufergebnis("Schreibe DeviceType 0x68: " + BitConverter.ToString(dacapo), "", "", "ok", true);
+                    Hauptfenster.add_debug_log("Schreibe DeviceType 0x68: " + BitConverter.ToString(geraetetyp));
+                    prf_allg.write_io_link(104, 0, geraetetyp);
+                    prf_allg.add_preufergebnis("Schreibe DeviceType 0x68: " + BitConverter.ToString(geraetetyp), "", "", "ok", true);
                 }
-                else if ((Hauptfenster.modul_typ >= 12 & Hauptfenster.modul_typ <= 14) | all)
+                else if ((Hauptfenster.modul_typ >= (int)Modul_typ.ISHW_IO_Link_Out & Hauptfenster.modul_typ <= (int)Modul_typ.ISHW_IO_Link_Pf_In) | all)
                 {
                                    
                     Hauptfenster.add_debug_log("Schreibe DeviceType 0x68: " + BitConverter.ToString(artikel_geweahlt.modul_DeviceType));
@@ -3235,7 +3229,7 @@ namespace Pruefsystem
 
 
                 }
-                else if (((Hauptfenster.modul_typ>= 15)&&(Hauptfenster.modul_typ<=17))| all)
+                else if (((Hauptfenster.modul_typ>= (int)Modul_typ.ISHW_IO_Link_Pf_Out)&&(Hauptfenster.modul_typ<=(int)Modul_typ.ISHW_IO_Link_Pf_Out_2ch))| all)
                 {
                     Hauptfenster.add_debug_log("Schreibe MESerialNumber 0x89: " + Hauptfenster.modul_ME_Serial);
                     Byte[] write_data22 = System.Text.Encoding.ASCII.GetBytes(Hauptfenster.modul_ME_Serial);
@@ -3390,14 +3384,13 @@ namespace Pruefsystem
             Hauptfenster.add_debug_log("Schalte Netzteil Kanal 0 ein");
 
                 prf_allg.wait_IO_Link_ready(2000);
-                Double gemessen_norm = 0.0;
                 byte[] write_data = new byte[] { 0x94, 0x00 };
                 byte[] write_data2 = new byte[] { 0x00, 0x01 };
                 byte[] write_data3 = new byte[] { 0x6C, 0x00 };
                 byte[] write_data4 = new byte[0];
                 // The mode is switched only for types 12..17. Other types just wait twice the
                 // tolerance time.
-                if ((artikel_geweahlt.modul_type >= 12) && (artikel_geweahlt.modul_type <= 17))
+                if ((artikel_geweahlt.modul_type >= (int)Modul_typ.ISHW_IO_Link_Out) && (artikel_geweahlt.modul_type <= (int)Modul_typ.ISHW_IO_Link_Pf_Out_2ch))
                 {
                     Hauptfenster.add_debug_log("WriteDeviceData -10..10V");
                     byte[] cmd_modus_norm = new byte[] { 0x07 };
@@ -3487,12 +3480,11 @@ namespace Pruefsystem
             Hauptfenster.add_debug_log("Schalte Netzteil Kanal 0 ein");
 
                 prf_allg.wait_IO_Link_ready(2000);
-                Double gemessen_norm = 0.0;
                 byte[] write_data = new byte[] { 0x94, 0x00 };
                 byte[] write_data2 = new byte[] { 0x00, 0x01 };
                 byte[] write_data3 = new byte[] { 0x6C, 0x00 };
                 byte[] write_data4 = new byte[0];
-                if ((artikel_geweahlt.modul_type >= 12) && (artikel_geweahlt.modul_type <= 17))
+                if ((artikel_geweahlt.modul_type >= (int)Modul_typ.ISHW_IO_Link_Out) && (artikel_geweahlt.modul_type <= (int)Modul_typ.ISHW_IO_Link_Pf_Out_2ch))
                 {
                     Hauptfenster.add_debug_log("WriteDeviceData 0..10V");
                     byte[] cmd_modus_norm = new byte[] { 0x06 };
@@ -3574,9 +3566,8 @@ namespace Pruefsystem
 
 
                 prf_allg.wait_IO_Link_ready(2000);
-                Double gemessen_norm = 0.0;
                 byte[] cmd_modus_norm;
-                if ((artikel_geweahlt.modul_type >= 12) && (artikel_geweahlt.modul_type <= 17))
+                if ((artikel_geweahlt.modul_type >= (int)Modul_typ.ISHW_IO_Link_Out) && (artikel_geweahlt.modul_type <= (int)Modul_typ.ISHW_IO_Link_Pf_Out_2ch))
                 {
                     cmd_modus_norm = new byte[] { 0x02 };
                     Hauptfenster.add_debug_log("WriteDeviceData -10..10V");
@@ -3668,9 +3659,8 @@ namespace Pruefsystem
 
 
                 prf_allg.wait_IO_Link_ready(2000);
-                Double gemessen_norm = 0.0;
                 byte[] cmd_modus_norm;
-                if ((artikel_geweahlt.modul_type >= 12) && (artikel_geweahlt.modul_type <= 17))
+                if ((artikel_geweahlt.modul_type >= (int)Modul_typ.ISHW_IO_Link_Out) && (artikel_geweahlt.modul_type <= (int)Modul_typ.ISHW_IO_Link_Pf_Out_2ch))
                 {
                     cmd_modus_norm = new byte[] { 0x01 };
                     Hauptfenster.add_debug_log("WriteDeviceData 0..10V");
@@ -3754,12 +3744,9 @@ namespace Pruefsystem
 
                 byte[] cmd_1ma = new byte[] { 0x05, 0x66 };
                 byte[] cmd_19ma = new byte[] { 0x66, 0x99 };
-                byte[] cmd_oben = new byte[] { 0x00, 0x01 };
-                byte[] cmd_low = new byte[] { 0x6C, 0x00 };
                 byte[] write_data2 = new byte[0];
-                Double gemessen_norm = 0.0;
                 byte[] statusout;
-                if ((artikel_geweahlt.modul_type >= 12) && (artikel_geweahlt.modul_type <= 17))
+                if ((artikel_geweahlt.modul_type >= (int)Modul_typ.ISHW_IO_Link_Out) && (artikel_geweahlt.modul_type <= (int)Modul_typ.ISHW_IO_Link_Pf_Out_2ch))
                 {
                     Hauptfenster.add_debug_log("WriteDeviceData 0..20mA");
                     byte[] cmd_modus_norm = new byte[] { 0x08 };
@@ -3836,14 +3823,11 @@ namespace Pruefsystem
                 prf_allg.wait_IO_Link_ready(2000);
 
 
-                byte[] cmd_1ma = new byte[] { 0x05, 0x66 };
-                byte[] cmd_19ma = new byte[] { 0x66, 0x99 };
                 byte[] cmd_oben = new byte[] { 0x00, 0x01 };
                 byte[] cmd_low = new byte[] { 0x6C, 0x00 };
                 byte[] write_data2 = new byte[0];
-                Double gemessen_norm = 0.0;
                 byte[] statusout;
-                if ((artikel_geweahlt.modul_type >= 12) && (artikel_geweahlt.modul_type <= 17))
+                if ((artikel_geweahlt.modul_type >= (int)Modul_typ.ISHW_IO_Link_Out) && (artikel_geweahlt.modul_type <= (int)Modul_typ.ISHW_IO_Link_Pf_Out_2ch))
                 {
                     Hauptfenster.add_debug_log("WriteDeviceData 4..20mA");
                     byte[] cmd_modus_norm = new byte[] { 0x09 };
@@ -3923,9 +3907,8 @@ namespace Pruefsystem
 
 
                 prf_allg.wait_IO_Link_ready(2000);
-                Double gemessen_norm = 0.0;
                 byte[] cmd_norm;
-                if ((artikel_geweahlt.modul_type >= 12) && (artikel_geweahlt.modul_type <= 17))
+                if ((artikel_geweahlt.modul_type >= (int)Modul_typ.ISHW_IO_Link_Out) && (artikel_geweahlt.modul_type <= (int)Modul_typ.ISHW_IO_Link_Pf_Out_2ch))
                 {
                     cmd_norm = new byte[] { 0x03 };
                     Hauptfenster.add_debug_log("WriteDeviceData 0..20mA");
@@ -4006,9 +3989,8 @@ namespace Pruefsystem
 
 
                 prf_allg.wait_IO_Link_ready(2000);
-                Double gemessen_norm = 0.0;
                 byte[] cmd_norm;
-                if ((artikel_geweahlt.modul_type >= 12) && (artikel_geweahlt.modul_type <= 17))
+                if ((artikel_geweahlt.modul_type >= (int)Modul_typ.ISHW_IO_Link_Out) && (artikel_geweahlt.modul_type <= (int)Modul_typ.ISHW_IO_Link_Pf_Out_2ch))
                 {
                     cmd_norm = new byte[] { 0x04 };
                     Hauptfenster.add_debug_log("WriteDeviceData 4..20mA");
