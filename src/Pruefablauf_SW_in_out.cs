@@ -3029,36 +3029,36 @@ namespace Pruefsystem
                 prf_allg.reset_device(true, false, false, 3, 4);
                  bool factory = prf_allg.factorymode_open(10);
 
-                Byte[] speichern_cmd = new Byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x10, 0, out speichern_cmd);
+                Byte[] daten_0x10 = new Byte[2];
+                gerate.dev_IOlink.ReadDeviceData(0x10, 0, out daten_0x10);
                 // Bytes are decoded with the system default code page, so the text depends on the
                 // machine's locale.
-                Hauptfenster.modul_infos_VendorName = System.Text.Encoding.Default.GetString(speichern_cmd);
-                Byte[] speichern_cmd2 = new Byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x11, 0, out speichern_cmd2);
-                Hauptfenster.modul_infos_VendorText = System.Text.Encoding.Default.GetString(speichern_cmd2);
-                Byte[] speichern_cmd3 = new Byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x12, 0, out speichern_cmd3);
-                Hauptfenster.modul_infos_ProductName = System.Text.Encoding.Default.GetString(speichern_cmd3);
-                Byte[] speichern_cmd4 = new Byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x13, 0, out speichern_cmd4);
-                Hauptfenster.modul_infos_ProductID = System.Text.Encoding.Default.GetString(speichern_cmd4);
-                Byte[] speichern_cmd5 = new Byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x14, 0, out speichern_cmd5);
-                Hauptfenster.modul_infos_ProductText = System.Text.Encoding.Default.GetString(speichern_cmd5);
-                Byte[] speichern_cmd6 = new Byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x15, 0, out speichern_cmd6);
-                Hauptfenster.modul_infos_SerialNumber = System.Text.Encoding.Default.GetString(speichern_cmd6);
-                Byte[] speichern_cmd7 = new Byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x16, 0, out speichern_cmd7);
-                Hauptfenster.modul_infos_HardwareRevision = System.Text.Encoding.Default.GetString(speichern_cmd7);
-                Byte[] speichern_cmd8 = new Byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x17, 0, out speichern_cmd8);
-                Hauptfenster.modul_infos_FirmwareRevision = System.Text.Encoding.Default.GetString(speichern_cmd8);
+                Hauptfenster.modul_infos_VendorName = System.Text.Encoding.Default.GetString(daten_0x10);
+                Byte[] daten_0x11 = new Byte[2];
+                gerate.dev_IOlink.ReadDeviceData(0x11, 0, out daten_0x11);
+                Hauptfenster.modul_infos_VendorText = System.Text.Encoding.Default.GetString(daten_0x11);
+                Byte[] daten_0x12 = new Byte[2];
+                gerate.dev_IOlink.ReadDeviceData(0x12, 0, out daten_0x12);
+                Hauptfenster.modul_infos_ProductName = System.Text.Encoding.Default.GetString(daten_0x12);
+                Byte[] daten_0x13 = new Byte[2];
+                gerate.dev_IOlink.ReadDeviceData(0x13, 0, out daten_0x13);
+                Hauptfenster.modul_infos_ProductID = System.Text.Encoding.Default.GetString(daten_0x13);
+                Byte[] daten_0x14 = new Byte[2];
+                gerate.dev_IOlink.ReadDeviceData(0x14, 0, out daten_0x14);
+                Hauptfenster.modul_infos_ProductText = System.Text.Encoding.Default.GetString(daten_0x14);
+                Byte[] daten_0x15 = new Byte[2];
+                gerate.dev_IOlink.ReadDeviceData(0x15, 0, out daten_0x15);
+                Hauptfenster.modul_infos_SerialNumber = System.Text.Encoding.Default.GetString(daten_0x15);
+                Byte[] daten_0x16 = new Byte[2];
+                gerate.dev_IOlink.ReadDeviceData(0x16, 0, out daten_0x16);
+                Hauptfenster.modul_infos_HardwareRevision = System.Text.Encoding.Default.GetString(daten_0x16);
+                Byte[] daten_0x17 = new Byte[2];
+                gerate.dev_IOlink.ReadDeviceData(0x17, 0, out daten_0x17);
+                Hauptfenster.modul_infos_FirmwareRevision = System.Text.Encoding.Default.GetString(daten_0x17);
 
-                Byte[] speichern_cmd_n = new Byte[2];
-                gerate.dev_IOlink.ReadDeviceData(0x12, 0, out speichern_cmd_n);
-                string name= System.Text.Encoding.Default.GetString(speichern_cmd_n);
+                Byte[] daten_name = new Byte[2];
+                gerate.dev_IOlink.ReadDeviceData(0x12, 0, out daten_name);
+                string name= System.Text.Encoding.Default.GetString(daten_name);
                 item.SubItems.Add(name);
 
                 if (name.Contains("FAILSAFE"))
@@ -3080,15 +3080,15 @@ namespace Pruefsystem
                 {
                     prf_allg.factorymode_open(10);
 
-                    Byte[] speichern_cmd_ = new Byte[2];
-                    gerate.dev_IOlink.ReadDeviceData(0x12, 0, out speichern_cmd_);
-                    string name_= System.Text.Encoding.Default.GetString(speichern_cmd_);
+                    Byte[] daten_name_ = new Byte[2];
+                    gerate.dev_IOlink.ReadDeviceData(0x12, 0, out daten_name_);
+                    string name_= System.Text.Encoding.Default.GetString(daten_name_);
                     ListViewItem item_2 = new ListViewItem();
                     item_2.Text = "ModuleDiagnose Produktname";
                     item_2.SubItems.Add("MULT-PAR");
                     item_2.SubItems.Add("MULT-PAR");
-                    item_2.SubItems.Add(name_.ToString());
-                    if (name_.ToString().Contains("MULT")==false )
+                    item_2.SubItems.Add(name_);
+                    if (name_.Contains("MULT")==false )
                     {
                         item_2.BackColor = Color.Red;
                         prf_allg.einzelpruefung_add(item_2);
