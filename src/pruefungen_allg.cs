@@ -1180,15 +1180,15 @@ namespace Pruefsystem
 
                     //Reset  über das Factory Reset Register (0x61)
                     //------------------------------------------------
-                    byte[] msgStop = new byte[1];
+                    byte[] speichern_cmd = new byte[1];
                     // After 0xA5 is written to 0x61, the wait gives the module time to store the
                     // values. Then 0xFF is written to 0x6A.
-                    msgStop[0] = 0xA5;
-                    gerate.dev_IOlink.WriteDeviceData(0x61, 0x00, msgStop);
+                    speichern_cmd[0] = 0xA5;
+                    gerate.dev_IOlink.WriteDeviceData(0x61, 0x00, speichern_cmd);
                     warten(time_schreibe_korrektur, " bis Speicherung durchgeführt ist.");
-                    byte[] msgMeSerial = new byte[1];
-                    msgMeSerial[0] = 0xFF;
-                    gerate.dev_IOlink.WriteDeviceData(0x6A, 0x00, msgMeSerial);
+                    byte[] led_cmd = new byte[1];
+                    led_cmd[0] = 0xFF;
+                    gerate.dev_IOlink.WriteDeviceData(0x6A, 0x00, led_cmd);
                     System.Threading.Thread.Sleep(500);
                     // A soft reset only, on bus lines 3 and 4, so that the stored values are
                     // active before they are read back.
@@ -1793,13 +1793,13 @@ namespace Pruefsystem
 
                     //Reset  über das Factory Reset Register (0x61)
                     //------------------------------------------------
-                    byte[] msgStop = new byte[1];
-                    msgStop[0] = 0xA5;
-                    gerate.dev_IOlink.WriteDeviceData(0x61, 0x00, msgStop);
+                    byte[] speichern_cmd = new byte[1];
+                    speichern_cmd[0] = 0xA5;
+                    gerate.dev_IOlink.WriteDeviceData(0x61, 0x00, speichern_cmd);
                     warten(time_schreibe_korrektur, " bis Speicherung durchgeführt ist.");
-                    byte[] msgMeSerial = new byte[1];
-                    msgMeSerial[0] = 0xFF;
-                    gerate.dev_IOlink.WriteDeviceData(0x6A, 0x00, msgMeSerial);
+                    byte[] led_cmd = new byte[1];
+                    led_cmd[0] = 0xFF;
+                    gerate.dev_IOlink.WriteDeviceData(0x6A, 0x00, led_cmd);
                     System.Threading.Thread.Sleep(500);
                     reset_device(false, true, false, 3, 4);
                     //------------------------------------------------
