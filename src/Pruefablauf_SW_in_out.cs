@@ -2348,7 +2348,7 @@ namespace Pruefsystem
                     
                         
                         bool factory;
-                        factory = factory = prf_allg.factorymode_open(prf_allg.get_toleranz(40).Item4);       
+                        factory = prf_allg.factorymode_open(prf_allg.get_toleranz(40).Item4);       
                         erg.Add(prf_allg.add_pruefergebnis(40, prf_allg.istEntriegelt(), ""));
 
                         
